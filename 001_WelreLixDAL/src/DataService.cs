@@ -10,6 +10,7 @@ using WelreLix.Lib.CommonLib;
 
 using WelreLix.Interface;
 using System.IO;
+using System.Configuration;
 
 namespace WelreLix.DAL
 {
@@ -44,7 +45,9 @@ namespace WelreLix.DAL
         /// <returns></returns>
         static MySqlConnection GetConn()
         {
-            string connString = "Server=192.168.1.112; Database=welrelix; User ID=sa; Password=<password>";
+            // The connection string is the setting "WelreLix" of the program's config.
+            ConnectionStringSettings setting = ConfigurationManager.ConnectionStrings["WelreLix"];
+            string connString = setting == null ? "" : setting.ConnectionString;
             
             // The connection is returned unopened, and the caller owns opening and disposing it.
             return new MySqlConnection(connString);
@@ -304,6 +307,16 @@ namespace WelreLix.DAL
         }
         #endregion
         #region XML處理
+        /// <summary>
+        /// Callers name one table's data file in upper and lower case (S_SCHER.XML, s_scher.xml):
+        /// the file name is lower-cased so that both name the same file.
+        /// </summary>
+        private static string DataFilePath(string xmlPath)
+        {
+            int iName = Math.Max(xmlPath.LastIndexOf('/'), xmlPath.LastIndexOf('\\')) + 1;
+            return xmlPath.Substring(0, iName) + xmlPath.Substring(iName).ToLowerInvariant();
+        }
+
         public DataSet GetXmlSchema(string xmlPath)
         {
             DataSet ds=new DataSet();
@@ -319,6 +332,7 @@ namespace WelreLix.DAL
         public DataSet GetXmlData(string xmlSchemaPath,string xmlDataPath)
         {
             DataSet ds = new DataSet();
+            xmlDataPath = DataFilePath(xmlDataPath);
 
             // The schema is read before the data so rows load into the declared column types
             // rather than inferred ones.
@@ -337,6 +351,7 @@ namespace WelreLix.DAL
             DataSet ds = new DataSet();
 
             Stream stream;
+            xmlDataPath = DataFilePath(xmlDataPath);
 
             if (File.Exists(xmlDataPath))
             {
@@ -369,7 +384,7 @@ namespace WelreLix.DAL
             // schema file.
             xmlDataSet.WriteXml(sTempPath, XmlWriteMode.WriteSchema);
 
-            EncDec.EncryptFile(sTempPath, xmlPath, GlobalVar.AppInfo.sSecretKey);
+            EncDec.EncryptFile(sTempPath, DataFilePath(xmlPath), GlobalVar.AppInfo.sSecretKey);
 
             // The plaintext copy is removed only after encryption succeeds. If EncryptFile throws,
             // the copy stays until the next call clears the folder.

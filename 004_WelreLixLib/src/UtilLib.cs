@@ -1,0 +1,23 @@
+using System;
+using System.Collections;
+
+namespace WelreLix.Lib.CommonLib
+{
+    public static class UtilLib
+    {
+        /// <summary>
+        /// 中止當前操作: throws, and the base form's save stops quietly on it.
+        /// </summary>
+        public static void Abort()
+        {
+            throw new OperationCanceledException();
+        }
+    }
+
+    /// <summary>
+    /// 以字串為鍵的雜湊表
+    /// </summary>
+    public class DALVEVIOHashtable : Hashtable
+    {
+    }
+}
