@@ -575,7 +575,7 @@ namespace WelreLix.ZalveVoApp
         /// <param name="dt">时间</param>
         /// <param name="ht">周几</param>
         /// <returns>true 时间对应的周几存在</returns>
-        private bool HasDateOfWeek(DateTime dt, KMMHashtable ht)
+        private bool HasDateOfWeek(DateTime dt, DALVEVIOHashtable ht)
         {
             // The keys are English day names, the same strings set as the weekday check boxes' Tag
             // values. Any other key never matches.

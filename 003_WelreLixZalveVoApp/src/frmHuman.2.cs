@@ -16,7 +16,7 @@ namespace WelreLix.ZalveVoApp
         {
             InitializeComponent();
 
-            this._ServiceType = DataServiceType.SYSData;
+            this._ServiceType = DataServiceType.H_INFOS;
 
         }
 

@@ -9,7 +9,6 @@ using WelreLix.Lib.SystemLib;
 using SystemLib = WelreLix.Lib.SystemLib;
 using WinMarket;
 using WelreLix.Components;
-using DevExpress.XtraEditors;
 
 namespace WelreLix.ZalveVoApp
 {
@@ -240,31 +239,6 @@ namespace WelreLix.ZalveVoApp
         #endregion
         #region 事件
         #region 查询button事件
-        /// <summary>
-        /// 转义筛选表达式中 like 比较的值
-        /// </summary>
-        private static string EscapeLikeValue(string value)
-        {
-            // A null or empty value comes back unchanged. Placed into like '%{0}%', it gives '%%',
-            // which matches every row whose column is not null.
-            if (string.IsNullOrEmpty(value))
-                return value;
-            System.Text.StringBuilder sb = new System.Text.StringBuilder();
-            foreach (char c in value)
-            {
-                // DataTable LIKE treats * and % as wildcards and [ ] as bracket syntax, so each of
-                // these is wrapped in brackets to match literally. A single quote is doubled so it
-                // cannot end the string literal. Example: 50%'s becomes 50[%]''s.
-                if (c == '*' || c == '%' || c == '[' || c == ']')
-                    sb.Append('[').Append(c).Append(']');
-                else if (c == '\'')
-                    sb.Append("''");
-                else
-                    sb.Append(c);
-            }
-            return sb.ToString();
-        }
-
         private void btnSearch_Click(object sender, EventArgs e)
         {
             if (listView1.Items.Count > 0)
@@ -915,6 +889,61 @@ namespace WelreLix.ZalveVoApp
             if (e.KeyChar.ToString() == "\r")
             {
                 selectHumantool(null,null);
+            }
+        }
+
+        private void txtSelect_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // The Enter key runs the search tab's search.
+            if (e.KeyChar.ToString() == "\r")
+            {
+                btnSearch_Click(null, null);
+            }
+        }
+
+        /// <summary>
+        /// 编辑人脉圈中的人脉: subitem 1 of a circle item is that contact's INFO800.
+        /// </summary>
+        private void lvHumas_DoubleClick(object sender, EventArgs e)
+        {
+            if (lvHumas.SelectedItems.Count == 0) return;
+            FAddHuman faN = new FAddHuman(this.bdsMaster, this.bdsHumas, this.bdsFiles, this.bdsPicts, this.bdsLinks, this.bdsScher, this.bdsAwoke, Treeds);
+            faN.MyMasterState = SysLib.MasterState.Modify;//编辑模式
+            faN.masterGuid = new Guid(lvHumas.SelectedItems[0].SubItems[1].Text);
+            faN.ShowDialog();
+            RushForm();
+        }
+
+        /// <summary>
+        /// 打开图片: the item's Tag is the picture's path.
+        /// </summary>
+        private void lvPictrues_DoubleClick(object sender, EventArgs e)
+        {
+            if (lvPictrues.SelectedItems.Count == 0) return;
+            OpenFile(lvPictrues.SelectedItems[0].Tag.ToString());
+        }
+
+        /// <summary>
+        /// 打开附件: FILE005 is the attachment's path.
+        /// </summary>
+        private void dgvFiles_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            OpenFile(dgvFiles.Rows[e.RowIndex].Cells["FILE005"].Value.ToString());
+        }
+
+        private void OpenFile(string path)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(path);
+            }
+            catch (Exception ex)
+            {
+                if (ex.Message == "没有应用程序与此操作的指定文件有关联。")
+                {
+                    ShowMsg("该文件没有所对应的应用程序打开，请手动操作");
+                }
             }
         }
     }

@@ -3,12 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using WelreLix.DAL;
-using DevExpress.XtraEditors;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraEditors.Controls;
-using WelreLix.ZalveVo.DAL;
-using ToDoList.Start.Program_Start.AboutUse.MyResource;
-using WelreLix.ZalveVoApp.Const;
 namespace WelreLix.ZalveVoApp
 {
     public partial class frmHuman : BaseForm.frmBaseM

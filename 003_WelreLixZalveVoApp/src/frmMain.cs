@@ -42,6 +42,7 @@ namespace WelreLix.ZalveVoApp
 
         private void btnHuman_Click(object sender, EventArgs e)
         {
+            new frmHuman().Show();
         }
 
         private void btnCalendar_Click(object sender, EventArgs e)
