@@ -170,6 +170,11 @@ namespace WelreLix.ZalveVoApp
             return DataLib.GetDataTable(bds);
         }
 
+        private BindingSource[] Sources
+        {
+            get { return new[] { bdsMaster, bdsLinks, bdsHumas, bdsPicts, bdsFiles, bdsScher, bdsAwoke }; }
+        }
+
         private string Guid800
         {
             get { return masterGuid.ToString(); }
@@ -177,6 +182,10 @@ namespace WelreLix.ZalveVoApp
 
         private void FAddHuman_Load(object sender, EventArgs e)
         {
+            // Rows read from a data file are accepted here, so that cancel rejects only this
+            // dialog's edits.
+            foreach (BindingSource bds in Sources)
+                Table(bds).AcceptChanges();
             DataTable tMaster = Table(bdsMaster);
             if (MyMasterState == SysLib.MasterState.Insert)
             {
@@ -369,7 +378,7 @@ namespace WelreLix.ZalveVoApp
         {
             if (!saved)
             {
-                foreach (BindingSource bds in new[] { bdsMaster, bdsLinks, bdsHumas, bdsPicts, bdsFiles, bdsScher, bdsAwoke })
+                foreach (BindingSource bds in Sources)
                     Table(bds).RejectChanges();
             }
             base.OnFormClosed(e);

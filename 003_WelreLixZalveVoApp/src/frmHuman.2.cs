@@ -55,6 +55,7 @@ namespace WelreLix.ZalveVoApp
             string UserTreeFile = GlobalVar.AppInfo.XmlUserDataPath + "h_trees.xml";
 
             Treeds = ServiceProvider.GetSysDataService().GetXmlEncryptData(SchemaTreeFile, UserTreeFile);
+            Treeds.AcceptChanges();
 
             InittvGroup();
 

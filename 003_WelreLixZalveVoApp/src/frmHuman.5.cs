@@ -405,10 +405,10 @@ namespace WelreLix.ZalveVoApp
                     selectrow.Delete();
                 }
                 tvGroup.SelectedNode.Remove();
-                // The tree is saved before RushForm runs. RushForm calls RejectChanges on this
-                // table, which would restore any deleted row whose deletion had not yet been
-                // accepted.
+                // The tree is saved and accepted before RushForm runs, because RushForm calls
+                // RejectChanges on this table.
                 SaveDataToXml(Treeds.Tables[0]);
+                Treeds.Tables[0].AcceptChanges();
 
                 // 刷新窗体
                 RushForm();

@@ -160,8 +160,6 @@ namespace WelreLix.ZalveVoApp
         private System.Windows.Forms.DataGridViewTextBoxColumn FILE001;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvFILE003;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvFILE004;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
 
         private DataSet Treeds = new DataSet();
         private DataSet dsLabel = new DataSet();
