@@ -49,7 +49,7 @@ namespace WelreLix.ZalveVoApp
 
             this.splitContainer1.SplitterDistance = 130;
 
-            this._ServiceType = DataServiceType.ZalveVo; //指定类型
+            this._ServiceType = DataServiceType.S_SCHER; //指定类型
 
             this.dateNavigator1.DateTime = DateTime.Now.Date;
             this.schedulerControl1.GoToToday();

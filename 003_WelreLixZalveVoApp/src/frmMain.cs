@@ -47,6 +47,7 @@ namespace WelreLix.ZalveVoApp
 
         private void btnCalendar_Click(object sender, EventArgs e)
         {
+            new frmCalendar().Show();
         }
     }
 }

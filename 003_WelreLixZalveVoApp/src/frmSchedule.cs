@@ -8,7 +8,7 @@ using DevExpress.XtraScheduler;
 using WelreLix.Lib.CommonLib;
 using WelreLix.Lib.SystemLib;
 using DevExpress.XtraScheduler.UI;
-using frmCalendar;
+using static WelreLix.ZalveVoApp.frmCalendar;
 using DevExpress.XtraScheduler.Drawing;
 using WelreLix.Components;
 using WelreLix.Interface;
@@ -3016,13 +3016,13 @@ namespace WelreLix.ZalveVoApp
         }
 
         /// <summary>
-        /// Rebuilds the contact list from every row in the first table of the HUMAS dataset,
-        /// without applying the sGuid filter. Contacts missing from h_infos are skipped.
+        /// Rebuilds the contact list from this appointment's rows (sGuid) of the HUMAS dataset, in
+        /// the order of the filtered bdsHUMAS. Contacts missing from h_infos are skipped.
         /// </summary>
         private void addHumanItem()      //人物添加 listBox中显示人物
         {
             if (listView1.Items.Count > 0) listView1.Items.Clear();
-            foreach (DataRow dr in ((DataSet)bdsHUMAS.DataSource).Tables[0].Rows)         //查找关联人
+            foreach (DataRow dr in ((DataSet)bdsHUMAS.DataSource).Tables[0].Select(string.Format(" HUMS700 = '{0}'", sGuid)))         //查找关联人
             {
                 DataRow[] temp = dsH_INFOS.Tables["h_infos"].Select(string.Format("INFO800 = '{0}'", dr["HUMS001"]));
                 if (temp.Length > 0)
