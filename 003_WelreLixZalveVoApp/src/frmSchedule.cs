@@ -1682,9 +1682,10 @@ namespace WelreLix.ZalveVoApp
             {
                 try
                 {
-                    // When the controller has no stored start and end, the times come from the
-                    // appointment itself, formatted as "HH:mm" for the combos.
-                    if (controller.SCHE002 == null && controller.SCHE004 == null)
+                    // When the controller has no stored start and end, or holds the series' own
+                    // for a single occurrence (type 2), the times come from the appointment
+                    // itself, formatted as "HH:mm" for the combos.
+                    if ((controller.SCHE002 == null && controller.SCHE004 == null) || iAppointmentTypeEvent == 2)
                     {
                         edtSCHE002.Value = apt.Start;
                         edtSCHE004.Value = apt.End;
@@ -3058,6 +3059,8 @@ namespace WelreLix.ZalveVoApp
         {
             // Assumes the list order matches the filtered binding order of bdsHUMAS, because the
             // list position is used as the binding position.
+            // Removing the focused item (btnDelMan_Click) leaves no item to follow.
+            if (listView1.FocusedItem == null) return;
             bdsHUMAS.Position = listView1.FocusedItem.Index;              //改变为当前的数据
         }
 

@@ -230,8 +230,9 @@ namespace DevExpress.XtraScheduler
             apt.Type = (AppointmentType)Convert.ToInt32(Value(row, Mappings.Type) ?? 0);
             if (apt.IsRecurring)
                 apt.RecurrenceInfo = RecurrenceInfo.FromXml(Convert.ToString(Value(row, Mappings.RecurrenceInfo)));
+            // A custom field carries the row's value as it is, DBNull included.
             foreach (AppointmentCustomFieldMapping mapping in CustomFieldMappings)
-                if (!string.IsNullOrEmpty(mapping.Member)) apt.CustomFields[mapping.Name] = Value(row, mapping.Member);
+                if (!string.IsNullOrEmpty(mapping.Member) && row.Table.Columns.Contains(mapping.Member)) apt.CustomFields[mapping.Name] = row[mapping.Member];
             return apt;
         }
 

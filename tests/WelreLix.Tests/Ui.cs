@@ -121,6 +121,19 @@ namespace WelreLix.Tests
             };
         }
 
+        /// <summary>
+        /// Answers a file dialog with a file: its name typed, then Open.
+        /// </summary>
+        public static Action<Form> ChooseFile(string path)
+        {
+            return delegate (Form f)
+            {
+                foreach (Control c in f.Controls)
+                    if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = path;
+                Answer("Open")(f);
+            };
+        }
+
         public static T Control<T>(Control parent, string name) where T : Control
         {
             Control[] found = parent.Controls.Find(name, true);

@@ -139,7 +139,8 @@ namespace WelreLix.BaseForm
         /// </summary>
         protected void SaveMaster()
         {
-            this.Validate();
+            // Validating every edit control writes its bound value to the row.
+            this.ValidateChildren();
             try
             {
                 if (OnMasterBeforeSave != null)
