@@ -65,24 +65,24 @@ namespace WelreLix.ZalveVoApp
             this.tabControl1.Name = "tabControl1";
 
             //常用信息
-            TableLayoutPanel tlpInfo = new TableLayoutPanel();
-            tlpInfo.ColumnCount = 4;
-            tlpInfo.Dock = DockStyle.Fill;
-            tlpInfo.AutoScroll = true;
+            Panel pnlInfo = new Panel();
+            pnlInfo.AutoScroll = true;
             for (int i = 0; i < InfoFields.GetLength(0); i++)
             {
                 string col = InfoFields[i, 0];
+                int x = 12 + (i % 2) * 310, y = 12 + (i / 2) * 30;
                 Control edt = col == "INFO004" || col == "INFO008" || col == "INFO024" ? (Control)new ComboBox() : new TextBox();
                 edt.Name = "edt" + col;
-                edt.Width = 200;
+                edt.Location = new Point(x + 70, y - 3);
+                edt.Width = 210;
                 fields.Add(col, edt);
-                tlpInfo.Controls.Add(new Label { Text = InfoFields[i, 1], AutoSize = true, Anchor = AnchorStyles.Left });
-                tlpInfo.Controls.Add(edt);
+                pnlInfo.Controls.Add(new Label { Text = InfoFields[i, 1], AutoSize = true, Location = new Point(x, y) });
+                pnlInfo.Controls.Add(edt);
             }
             ((ComboBox)fields["INFO024"]).Items.AddRange(new object[] { "男", "女" });
             ((ComboBox)fields["INFO004"]).Items.AddRange(new object[] { "★", "★★", "★★★", "★★★★", "★★★★★" });
             ((ComboBox)fields["INFO004"]).DropDownStyle = ComboBoxStyle.DropDownList;
-            AddPage("常用信息", tlpInfo);
+            AddPage("常用信息", pnlInfo);
 
             //联系记录
             this.dgvLink = new DataGridView();

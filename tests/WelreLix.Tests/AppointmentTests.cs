@@ -178,6 +178,17 @@ namespace WelreLix.Tests
             Assert.Equal(1, changed["SCHE023"]);
             Assert.Equal(id, changed["SCHE022"]);
             Assert.Equal(new[] { "03-01 例会", "03-02 例会改期", "03-03 例会", "03-04 例会" }, Shown().Where(s => s.Contains("例会")).ToArray());
+
+            Ui.Modal(() => DoubleClick("例会", new DateTime(2027, 3, 3)), Ui.Answer("Yes"), f =>
+            {
+                Assert.Equal(4, Ui.Control<NumericUpDown>(f, "edtPERI016").Value);
+                Ui.Control<TextBox>(f, "edtSCHE001").Text = "周例会";
+                Save(f);
+            });
+            DataRow pattern = Ui.Stored("s_scher").Select("SCHE011=1")[0];
+            Assert.Equal("周例会", pattern["SCHE001"]);
+            Assert.Equal(id, RecurrenceIdOf(pattern));
+            Assert.Equal(new[] { "03-01 周例会", "03-02 周例会", "03-03 周例会", "03-04 周例会" }, Shown().Where(s => s.Contains("例会")).ToArray());
         }
 
         [Fact]
