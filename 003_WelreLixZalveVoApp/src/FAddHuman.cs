@@ -330,7 +330,6 @@ namespace WelreLix.ZalveVoApp
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            this.Validate();
             if (fields["INFO001"].Text.Trim() == "")
             {
                 ShowMsg("姓名不能为空！");

@@ -61,7 +61,8 @@ namespace WelreLix.Tests
         public void EachSaveCheckStopsTheSaveWithItsMessage(string subject, string from, string to, int endShift, string message)
         {
             Open(March10);
-            List<string> shown = Ui.Modal(() => Ui.Click(form, "btnNewScheduler_Click"), Fill(subject, March10, from, to, f =>
+            ClickDay(March10);
+            List<string> shown = Ui.Modal(() => Ui.Call(Scheduler, "OnDoubleClick", EventArgs.Empty), Fill(subject, March10, from, to, f =>
                 Ui.Control<DateTimePicker>(f, "edtSCHE004").Value = March10.AddDays(endShift)), Ui.Answer("OK"));
             Assert.Equal(new[] { message }, shown);
             Assert.Empty(Ui.Stored("s_scher").Rows);
