@@ -13,7 +13,6 @@ namespace WelreLix.ZalveVoApp
     public class FChooseHumanCalendar : frmBase
     {
         private BindingSource bdsHUMAS;
-        private DataSet dsH_INFOS;
         private string sGuid;
 
         private CheckedListBox clbHuman;
@@ -56,7 +55,6 @@ namespace WelreLix.ZalveVoApp
         public void getBdsAndGuid(BindingSource bdsHUMAS, DataSet dsH_INFOS, string sGuid)
         {
             this.bdsHUMAS = bdsHUMAS;
-            this.dsH_INFOS = dsH_INFOS;
             this.sGuid = sGuid;
             clbHuman.DisplayMember = "INFO001";
             foreach (DataRowView human in dsH_INFOS.Tables["h_infos"].DefaultView)
