@@ -2365,7 +2365,9 @@ namespace WelreLix.ZalveVoApp
                 edtSCHE009.Text = apt.Location;
 
                 // In edit mode the form shows only the row whose SCHE800 matches the appointment.
-                // DoMasterCancel puts back the same filter using sGuid.
+                // DoMasterCancel puts back the same filter using sGuid. Position goes to the first
+                // row first: Mono, unlike .NET, keeps a Position past the end of the filtered list.
+                bdsMaster.Position = 0;
                 bdsMaster.Filter = "SCHE800 = '" + apt.CustomFields["SCHE800"] + "'";   //对应的主键
             }
             // Calling SuspendUpdate and then ResumeUpdate leaves the counter where it was.
@@ -2443,7 +2445,7 @@ namespace WelreLix.ZalveVoApp
                 FILE002 = ofDialogFile.FileName.Substring(ofDialogFile.FileName.LastIndexOf("\\") + 1);    //文件的名子  
                 FILE003 = ofDialogFile.FileName.GetType().ToString();      //类型
                 FILE005 = ofDialogFile.FileName;      //路径
-                bdsFiles.AddNew();              //添加事件
+                bdsFiles.Position = bdsFiles.IndexOf(bdsFiles.AddNew());              //添加事件
             }
         }
 
@@ -2474,7 +2476,7 @@ namespace WelreLix.ZalveVoApp
             {
                 if (base.ShowMsg(MsgType.MsgButton4YesNo, "您确定要删除该笔记录？") == DialogResult.No) return;
 
-                ((DataRowView)bdsFiles.Current).Row.Delete();
+                bdsFiles.RemoveCurrent();       // a file not yet saved is dropped, a saved one deleted
                 ((DataSet)bdsFiles.DataSource).Tables[bdsFiles.DataMember].AcceptChanges();
             }
         }

@@ -43,14 +43,28 @@ namespace WelreLix.Tests
             Open(March10);
             Ui.Call(form, "btnViewChange_Click", Ui.Get<ToolStripButton>(form, "btnMonthView"), EventArgs.Empty);
             ClickDay(March10);
-            Ui.Modal(() => Ui.Click(form, "btnNewScheduler_Click"), Fill("评审", March10, "09:00", "10:00"));
+            Ui.Modal(() => Ui.Click(form, "btnNewScheduler_Click"), Fill("评审", March10, "09:00", "10:00", f =>
+                Ui.Control<TextBox>(f, "edtSCHE009").Text = "三号会议室"));
+            // A second one, from a double-click on an empty cell, opens empty and is its own row.
+            DateTime march12 = March10.AddDays(2);
+            ClickDay(march12);
+            Ui.Modal(() => Ui.Call(Scheduler, "OnDoubleClick", EventArgs.Empty), f =>
+            {
+                Assert.Equal("", Ui.Control<TextBox>(f, "edtSCHE009").Text);
+                Fill("供应商", march12, "14:00", "15:00")(f);
+            });
 
-            DataRow row = Ui.Stored("s_scher").Rows[0];
-            Assert.Equal("评审", row["SCHE001"]);
+            DataTable stored = Ui.Stored("s_scher");
+            Assert.Equal(2, stored.Rows.Count);
+            DataRow row = stored.Select("SCHE001='评审'")[0];
             Assert.Equal(0, row["SCHE011"]);
+            Assert.Equal("三号会议室", row["SCHE009"]);
             Assert.Equal(new DateTime(2027, 3, 10, 9, 0, 0), DateTime.Parse(row["SCHE002"].ToString()));
-            Assert.Single(Ui.Stored("c_awoke").Select("AWOE700='" + row["SCHE800"] + "'"));
-            Assert.Equal(new[] { "03-10 评审" }, Shown());
+            Assert.Equal(new DateTime(2027, 3, 12, 14, 0, 0), DateTime.Parse(stored.Select("SCHE001='供应商'")[0]["SCHE002"].ToString()));
+            foreach (DataRow r in stored.Rows)
+                Assert.Single(Ui.Stored("c_awoke").Select("AWOE700='" + r["SCHE800"] + "'"));
+            Assert.Equal(2, Ui.Stored("c_awoke").Rows.Count);
+            Assert.Equal(new[] { "03-10 评审", "03-12 供应商" }, Shown());
         }
     
         [Theory]
@@ -175,10 +189,12 @@ namespace WelreLix.Tests
                 Save(f);
             });
             DataRow changed = Ui.Stored("s_scher").Select("SCHE011=3")[0];
+            Assert.Equal(3, Ui.Stored("s_scher").Rows.Count);
+            Assert.Single(Ui.Stored("s_scher").Select("SCHE001='项目会议' and SCHE011=0"));
             Assert.Equal("例会改期", changed["SCHE001"]);
             Assert.Equal(1, changed["SCHE023"]);
             Assert.Equal(id, changed["SCHE022"]);
-            Assert.Equal(new[] { "03-01 例会", "03-02 例会改期", "03-03 例会", "03-04 例会" }, Shown().Where(s => s.Contains("例会")).ToArray());
+            Assert.Equal(new[] { "03-01 例会", "03-02 例会改期", "03-03 例会", "03-04 例会", "03-10 项目会议" }, Shown());
 
             Ui.Modal(() => DoubleClick("例会", new DateTime(2027, 3, 3)), Ui.Answer("Yes"), f =>
             {
@@ -192,32 +208,39 @@ namespace WelreLix.Tests
             Assert.Equal(new[] { "03-01 周例会", "03-02 周例会", "03-03 周例会", "03-04 周例会" }, Shown().Where(s => s.Contains("例会")).ToArray());
         }
 
+        static string[] Files(Form f)
+        {
+            return Ui.Control<DataGridView>(f, "dgvFile").Rows.Cast<DataGridViewRow>().Select(r => System.IO.Path.GetFileName(((DataRowView)r.DataBoundItem)["FILE005"].ToString())).ToArray();
+        }
+
         [Fact]
         public void AttachmentsAndPeopleAreAddedAndRemoved()
         {
             string g1 = Guid.NewGuid().ToString();
             Ui.Store("h_infos", new object[] { "INFO800", g1, "INFO001", "张三", "CRMS022", "0000", "CRMS021", "000000" });
-            string file = env.UserDataPath + "agenda.txt";
-            System.IO.File.WriteAllText(file, "agenda");
+            string[] paths = new[] { "agenda.txt", "notes.txt", "draft.txt" }.Select(n => env.UserDataPath + n).ToArray();
+            foreach (string path in paths) System.IO.File.WriteAllText(path, "text");
             Open(March10);
-            // frmSchedule, then the contact chooser and the file dialog it opens in turn.
+            // frmSchedule, then the contact chooser, three file dialogs and the delete question it opens in turn.
             Ui.Modal(() => Ui.Click(form, "btnNewScheduler_Click"), Fill("评审", March10, "09:00", "10:00", f =>
             {
                 Ui.Control<Button>(f, "btnAddMan").PerformClick();
                 Assert.Equal(new[] { "张三" }, Ui.Control<ListView>(f, "listView1").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
-                Ui.Control<Button>(f, "btnAddFile").PerformClick();
-                Assert.Equal(1, Ui.Control<DataGridView>(f, "dgvFile").Rows.Count);
+                for (int i = 0; i < 3; i++) Ui.Control<Button>(f, "btnAddFile").PerformClick();
+                // The file just added is the one deleted.
+                Ui.Control<Button>(f, "btnDelFile").PerformClick();
+                Assert.Equal(new[] { "agenda.txt", "notes.txt" }, Files(f));
             }), chooser =>
             {
                 Ui.Control<CheckedListBox>(chooser, "clbHuman").SetItemChecked(0, true);
                 Ui.Control<Button>(chooser, "btnOK").PerformClick();
-            }, Ui.ChooseFile(file));
+            }, Ui.ChooseFile(paths[0]), Ui.ChooseFile(paths[1]), Ui.ChooseFile(paths[2]), Ui.Answer("Yes"));
             DataRow row = Ui.Stored("s_scher").Rows[0];
             DataRow person = Ui.Stored("h_humas").Rows[0];
             Assert.Equal(row["SCHE800"], person["HUMS700"]);
             Assert.Equal(g1, person["HUMS001"]);
             Assert.Equal(1, person["HUMS002"]);
-            Assert.Equal(file, Ui.Stored("c_files").Select("FILE700='" + row["SCHE800"] + "'")[0]["FILE005"]);
+            Assert.Equal(new[] { paths[0], paths[1] }, Ui.Stored("c_files").Select("FILE700='" + row["SCHE800"] + "'").Select(r => r["FILE005"]).OrderBy(p => p).ToArray());
 
             Ui.Call(form, "btnViewChange_Click", Ui.Get<ToolStripButton>(form, "btnMonthView"), EventArgs.Empty);
             Ui.Modal(() => DoubleClick("评审", March10), f =>
@@ -226,11 +249,14 @@ namespace WelreLix.Tests
                 people.FocusedItem = people.Items[0];
                 people.Items[0].Selected = true;
                 Ui.Control<Button>(f, "btnDelMan").PerformClick();
+                DataGridView grid = Ui.Control<DataGridView>(f, "dgvFile");
+                int agenda = Array.IndexOf(Files(f), "agenda.txt");
+                grid.CurrentCell = grid.Rows[agenda].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                 Ui.Control<Button>(f, "btnDelFile").PerformClick();
                 Save(f);
             }, Ui.Answer("Yes"), Ui.Answer("Yes"));
             Assert.Empty(Ui.Stored("h_humas").Rows);
-            Assert.Empty(Ui.Stored("c_files").Rows);
+            Assert.Equal(new object[] { paths[1] }, Ui.Stored("c_files").Rows.Cast<DataRow>().Select(r => r["FILE005"]).ToArray());
         }
 
         [Fact]

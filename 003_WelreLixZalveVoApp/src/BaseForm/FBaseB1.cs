@@ -60,7 +60,8 @@ namespace WelreLix.BaseForm
 
         private void btnAppend_Click(object sender, EventArgs e)
         {
-            bdsMaster.AddNew();
+            // The new row becomes current, as .NET does and Mono's AddNew does not.
+            bdsMaster.Position = bdsMaster.IndexOf(bdsMaster.AddNew());
             SetStatus(SysLib.MasterState.Append);
         }
 
