@@ -212,7 +212,7 @@ namespace WelreLix.ZalveVoApp
             cboHuman.ValueMember = "INFO800";
             cboHuman.DataSource = new DataView(tMaster, string.Format("INFO800 <> '{0}'", Guid800), "INFO001", DataViewRowState.CurrentRows);
 
-            dgvLink.DataSource = new DataView(Table(bdsLinks), string.Format("LINK700='{0}'", Guid800), "LINK001", DataViewRowState.CurrentRows);
+            dgvLink.DataSource = new DataView(Table(bdsLinks), string.Format("LINK700='{0}'", Guid800), "", DataViewRowState.CurrentRows);
             FillLists();
         }
 

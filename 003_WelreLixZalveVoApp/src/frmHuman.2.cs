@@ -145,15 +145,16 @@ namespace WelreLix.ZalveVoApp
 
 
 
-            // The new code is the selected code plus the current child count padded to two digits.
-            // For example, "0001" with 2 child nodes gives "000102", and with none it gives
-            // "000100".
+            // The new code is the selected code plus two digits: one past the last child group's,
+            // or "00" for the first. For example, "0001" whose last child group is "000102" gives
+            // "000103", and with none it gives "000100".
             TreeNode tn1 = new TreeNode("我的新组", 0, 0);
-            // 如果已经有子节点，则最后一个子节点+1
-            if (tvGroup.SelectedNode.Nodes.Count > 0)
-                tn1.Tag = DataLib.ObjectToString(tvGroup.SelectedNode.Tag) + DataLib.ObjectToString(tvGroup.SelectedNode.Nodes.Count).PadLeft(2, '0');
-            else
-                tn1.Tag = DataLib.ObjectToString(tvGroup.SelectedNode.Tag) + "00";
+            // 如果已经有子组，则最后一个子组+1
+            int iLast = -1;
+            foreach (TreeNode child in tvGroup.SelectedNode.Nodes)
+                if (child.Name != "Detail")
+                    iLast = Math.Max(iLast, DataLib.ObjectToInt(child.Tag.ToString().Substring(child.Tag.ToString().Length - 2)));
+            tn1.Tag = DataLib.ObjectToString(tvGroup.SelectedNode.Tag) + DataLib.ObjectToString(iLast + 1).PadLeft(2, '0');
             
             if (!tvGroup.LabelEdit)
                 tvGroup.LabelEdit = true;
@@ -477,9 +478,11 @@ namespace WelreLix.ZalveVoApp
             int aweek = 0, onemonth = 0, threemonth = 0, sixmonth = 0, oneyear = 0, bigoneyear = 0;
             int count = ((DataSet)_bdsMaster.DataSource).Tables[_bdsMaster.DataMember].Rows.Count;
             int count1 = ((DataSet)bdsLinks.DataSource).Tables[bdsLinks.DataMember].Rows.Count;
-            // The no-record count is master rows minus link rows. For example, 50 contacts and 42
-            // link rows give 8.
-            int count2 = count - count1;
+            // The no-record count is the number of contacts with no link row.
+            int count2 = 0;
+            for (int i = 0; i < count; i++)
+                if (((DataSet)bdsLinks.DataSource).Tables[bdsLinks.DataMember].Select(string.Format("LINK700='{0}'", ((DataSet)_bdsMaster.DataSource).Tables[_bdsMaster.DataMember].Rows[i]["INFO800"])).Length == 0)
+                    count2++;
             for (int i = 0; i < count1; i++)
             {
                 object objtime = ((DataSet)bdsLinks.DataSource).Tables[bdsLinks.DataMember].Rows[i]["LINK001"];

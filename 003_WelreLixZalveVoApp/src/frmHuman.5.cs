@@ -463,8 +463,8 @@ namespace WelreLix.ZalveVoApp
 
             ((DataSet)_bdsMaster.DataSource).Tables[_bdsMaster.DataMember].AcceptChanges();
 
-            //删除H_HUMAS人脉圈人员中的数据
-             DataRow[] humsRows = ((DataSet)bdsHumas.DataSource).Tables[bdsHumas.DataMember].Select(string.Format("HUMS700='{0}'and HUMS002=0", mastervalue));
+            //删除H_HUMAS人脉圈人员中的数据: his circle, and his place in other contacts' circles and in appointments
+             DataRow[] humsRows = ((DataSet)bdsHumas.DataSource).Tables[bdsHumas.DataMember].Select(string.Format("(HUMS700='{0}' and HUMS002=0) or HUMS001='{0}'", mastervalue));
              foreach (DataRow humarow in humsRows)
              {
                  humarow.Delete();

@@ -60,8 +60,9 @@ namespace WelreLix.Tests
         readonly string g1 = Guid.NewGuid().ToString(), g2 = Guid.NewGuid().ToString(), g3 = Guid.NewGuid().ToString(), s1 = Guid.NewGuid().ToString();
 
         /// <summary>
-        /// Two groups and three contacts: 张三 (friends, with a label, a record, a circle member, a
-        /// picture, an attachment and a person reminder), Alice and 王五 (colleagues).
+        /// Two groups and three contacts: 张三 (friends, with a label, two records, a circle member, a
+        /// picture, an attachment and a person reminder), Alice and 王五 (colleagues); 张三 and 王五
+        /// have Alice in their circles, Alice has 张三, and 张三 is one of an appointment's people.
         /// </summary>
         void Seed()
         {
@@ -71,8 +72,12 @@ namespace WelreLix.Tests
                 new object[] { "INFO800", g2, "INFO001", "Alice", "INFO024", "女", "INFO013", "alice@example.com", "INFO019", "上海", "CRMS022", "0001", "CRMS021", "000100" },
                 new object[] { "INFO800", g3, "INFO001", "王五", "CRMS022", "0001", "CRMS021", "000101" });
             Ui.Store("h_labels", new object[] { "LABE001", "老同学" });
-            Ui.Store("h_links", new object[] { "LINK800", Guid.NewGuid().ToString(), "LINK700", g1, "LINK001", DateTime.Now.AddDays(-10), "LINK003", "电话" });
-            Ui.Store("h_humas", new object[] { "HUMS800", Guid.NewGuid().ToString(), "HUMS700", g1, "HUMS001", g2, "HUMS002", 0 });
+            Ui.Store("h_links", new object[] { "LINK800", Guid.NewGuid().ToString(), "LINK700", g1, "LINK001", DateTime.Today.AddDays(-10), "LINK003", "电话" },
+                new object[] { "LINK800", Guid.NewGuid().ToString(), "LINK700", g1, "LINK001", DateTime.Today.AddDays(-100), "LINK003", "拜访" });
+            Ui.Store("h_humas", new object[] { "HUMS800", Guid.NewGuid().ToString(), "HUMS700", g1, "HUMS001", g2, "HUMS002", 0 },
+                new object[] { "HUMS800", Guid.NewGuid().ToString(), "HUMS700", g2, "HUMS001", g1, "HUMS002", 0 },
+                new object[] { "HUMS800", Guid.NewGuid().ToString(), "HUMS700", g3, "HUMS001", g2, "HUMS002", 0 },
+                new object[] { "HUMS800", Guid.NewGuid().ToString(), "HUMS700", Guid.NewGuid().ToString(), "HUMS001", g1, "HUMS002", 1 });
             string picture = env.UserDataPath + "p.png";
             new System.Drawing.Bitmap(8, 8).Save(picture, System.Drawing.Imaging.ImageFormat.Png);
             Ui.Store("h_picts", new object[] { "PICT800", Guid.NewGuid().ToString(), "PICT700", g1, "PICT001", picture, "PICT002", "p.png" });
@@ -110,17 +115,30 @@ namespace WelreLix.Tests
             TreeNode friends = Find(Tree.Nodes, "朋友");
             Assert.Equal("张三", friends.Nodes[0].Text);
 
-            Tree.SelectedNode = Tree.Nodes[0];
-            Ui.Click(form, "btnNewGroup_Click");
-            TreeNode added = Tree.SelectedNode;
-            Assert.Equal("0001", added.Tag);
-            Rename(added, "同学");
+            TreeNode added = null;
+            foreach (string name in new[] { "同学", "邻居" })
+            {
+                Tree.SelectedNode = Tree.Nodes[0];
+                Ui.Click(form, "btnNewGroup_Click");
+                added = Tree.SelectedNode;
+                Rename(added, name);
+            }
+            Assert.Equal("0002", added.Tag);
             Assert.Equal("同学", Ui.Stored("h_trees").Select("TREE001='0001'")[0]["TREE002"]);
 
-            Tree.SelectedNode = added;
+            Tree.SelectedNode = Find(Tree.Nodes, "同学");
             Ui.Modal(() => Ui.Click(form, "btnDelete_Click"), Ui.Answer("OK"));
             Assert.Empty(Ui.Stored("h_trees").Select("TREE001='0001'"));
             Assert.Null(Find(Tree.Nodes, "同学"));
+
+            // A new group after a delete takes a code no other group has.
+            Tree.SelectedNode = Tree.Nodes[0];
+            Ui.Click(form, "btnNewGroup_Click");
+            Assert.Equal("0003", Tree.SelectedNode.Tag);
+            Rename(Tree.SelectedNode, "球友");
+            Assert.Equal(new[] { "朋友", "邻居", "球友" }, Ui.Stored("h_trees").Rows.Cast<DataRow>().Select(r => r["TREE002"]).ToArray());
+            Ui.Modal(() => Ui.Click(form, "btnDelete_Click"), Ui.Answer("OK"));
+            Assert.Equal(new[] { "朋友", "邻居" }, Ui.Stored("h_trees").Rows.Cast<DataRow>().Select(r => r["TREE002"]).ToArray());
 
             string before = Ui.Get<Button>(form, "btnExpand").Text;
             Ui.Click(form, "btnExpand_Click");
@@ -183,7 +201,10 @@ namespace WelreLix.Tests
             Ui.Click(form, "btnContact_Click");
             string[] ages = Tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
             Assert.Contains("一周前(1)", ages);
+            Assert.Contains("三月前(1)", ages);
             Assert.Contains("没有记录(2)", ages);
+            Tree.SelectedNode = Tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith("没有记录"));
+            Assert.Equal(new[] { "Alice", "王五" }, Listed.OrderBy(n => n).ToArray());
         }
 
         [Fact]
@@ -218,6 +239,17 @@ namespace WelreLix.Tests
             Assert.Equal(View.Details, List.View);
         }
 
+        /// <summary>
+        /// Types into a grid cell as a user does: the cell entered, its editor filled.
+        /// </summary>
+        static void TypeInto(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.NotifyCurrentCellDirty(true);
+        }
+
         [Fact]
         public void NewContactNeedsAGroupAndEditSavesTheContact()
         {
@@ -236,12 +268,23 @@ namespace WelreLix.Tests
 
             Tree.SelectedNode = Find(Tree.Nodes, "朋友");
             List.Items.Cast<ListViewItem>().First(i => i.Text == "张三").Selected = true;
+            DateTime later = DateTime.Today.AddDays(5);
             Ui.Modal(() => Ui.Click(form, "listView1_DoubleClick"), f =>
             {
                 Assert.Equal("甲公司", Ui.Control<TextBox>(f, "edtINFO003").Text);
+                // Two records added, the first one's date typed over with a later one, then Tab.
+                DataGridView links = Ui.Control<DataGridView>(f, "dgvLink");
+                ((TabControl)links.Parent.Parent).SelectedTab = (TabPage)links.Parent;
+                Ui.Control<Button>(f, "btnAddLink").PerformClick();
+                Ui.Control<Button>(f, "btnAddLink").PerformClick();
+                int first = links.Rows.Count - 2;
+                TypeInto(links, first, "colLINK003", "邮件");
+                TypeInto(links, first, "colLINK001", later.ToString());
+                Ui.Call(links, "ProcessDialogKey", Keys.Tab);
                 SaveContact("INFO003", "乙公司")(f);
             });
             Assert.Equal("乙公司", Ui.Stored("h_infos").Select("INFO001='张三'")[0]["INFO003"]);
+            Assert.Equal(later, DateTime.Parse(Ui.Stored("h_links").Select("LINK003='邮件'")[0]["LINK001"].ToString()));
         }
 
         [Fact]
@@ -252,7 +295,7 @@ namespace WelreLix.Tests
             Tree.SelectedNode = Find(Tree.Nodes, "朋友");
             SelectListed("张三");
             Assert.Equal("甲公司", Ui.Get<TextBox>(form, "edtINFO003").Text);
-            Assert.Equal("联系记录(1)", Ui.Get<TabPage>(form, "tabPage2").Text);
+            Assert.Equal("联系记录(2)", Ui.Get<TabPage>(form, "tabPage2").Text);
             Assert.Equal("附件(1)", Ui.Get<TabPage>(form, "tabPage6").Text);
             Assert.Equal("图片(1)", Ui.Get<TabPage>(form, "tabPage5").Text);
             Assert.Single(Ui.Get<ListView>(form, "lvPictrues").Items);
@@ -279,13 +322,21 @@ namespace WelreLix.Tests
 
             Assert.Empty(Ui.Stored("h_infos").Select("INFO800='" + g1 + "'"));
             Assert.Equal(2, Ui.Stored("h_infos").Rows.Count);
-            Assert.Empty(Ui.Stored("h_humas").Rows);
+            Assert.Equal(new object[] { g3 }, Ui.Stored("h_humas").Rows.Cast<DataRow>().Select(r => r["HUMS700"]).ToArray());
             Assert.Empty(Ui.Stored("h_links").Rows);
             Assert.Empty(Ui.Stored("h_picts").Rows);
             Assert.Empty(Ui.Stored("c_files").Rows);
             Assert.Empty(Ui.Stored("s_scher").Rows);
             Assert.Empty(Ui.Stored("c_awoke").Rows);
             Assert.Null(Find(Tree.Nodes, "张三"));
+
+            // Alice, whose circle held 张三, opens and is deleted in turn.
+            Tree.SelectedNode = Find(Tree.Nodes, "同事");
+            SelectListed("Alice");
+            Assert.Equal("人脉圈(0)", Ui.Get<TabPage>(form, "tabPage4").Text);
+            Ui.Modal(() => Ui.Click(form, "btnDelete_Click"), Ui.Answer("OK"));
+            Assert.Equal(new object[] { "王五" }, Ui.Stored("h_infos").Rows.Cast<DataRow>().Select(r => r["INFO001"]).ToArray());
+            Assert.Empty(Ui.Stored("h_humas").Rows);
         }
 
         [Fact]
