@@ -102,15 +102,15 @@ namespace WelreLix.ZalveVoApp
                     #region 天
                     int maxRecurrence = 0;
                     // In count mode, the limit is the number of occurrences the user asked for. In
-                    // end-date mode, the whole-day span from start to end is used only as an upper
-                    // bound on loop passes, and the end-date check inside the loop does the real
-                    // stopping.
+                    // end-date mode, the days from start to end, both counted, are used only as an
+                    // upper bound on loop passes, and the end-date check inside the loop does the
+                    // real stopping.
                     if (rdRepeatNum.Checked)
                         maxRecurrence = edtPERI016.Value.ObjectToInt();//重复次数
                     else
                     {
                         TimeSpan ts = edtPERI017.Value - edtPERI014.Value;
-                        maxRecurrence = ts.Days;
+                        maxRecurrence = ts.Days + 1;
                     }
 
                     DateTime beginTime = edtPERI014.Value;//开始日期
@@ -734,6 +734,10 @@ namespace WelreLix.ZalveVoApp
                     }
                     else
                     {
+                        // 月最后一天: every day of the week (127) in the last week (5) of each month.
+                        str += string.Format("Periodicity = \"{0}\" ", 1);
+                        str += string.Format("WeekDays = \"{0}\" ", 127);
+                        str += string.Format("WeekOfMonth = \"{0}\" ", 5);
                     }
                 }
                 else
@@ -741,7 +745,8 @@ namespace WelreLix.ZalveVoApp
                     str += string.Format("Start = \"{0}\" ", edtPERI014.Value);
                     str += string.Format("End = \"{0}\" ", edtPERI017.Value);
                     str += string.Format("DayNumber = \"{0}\" ", numericUpDown7.Value);
-                    str += string.Format("Type = \"{0}\" ", 3);
+                    // 月最后一天 repeats each month, as its reminders do, so its Type is monthly.
+                    str += string.Format("Type = \"{0}\" ", rdYearLastDay.Checked ? 2 : 3);
                     str += string.Format("Range = \"{0}\" ", rdRepeatNum.Checked ? 1 : 2);
                     str += string.Format("OccurrenceCount = \"{0}\" ", edtPERI016.Value);
                     str += string.Format("Id = \"{0}\" ", Guid22);
@@ -758,6 +763,11 @@ namespace WelreLix.ZalveVoApp
                     }
                     else
                     {
+                        // The monthly 月最后一天; Month 0 tells FHumanRemind_Load it is this panel's.
+                        str += string.Format("Periodicity = \"{0}\" ", 1);
+                        str += string.Format("WeekDays = \"{0}\" ", 127);
+                        str += string.Format("WeekOfMonth = \"{0}\" ", 5);
+                        str += string.Format("Month = \"{0}\" ", 0);
                     }
                 }
                 str += "/>";
@@ -903,7 +913,19 @@ namespace WelreLix.ZalveVoApp
 
                     edtPERI006.Value = root.Attributes["DayNumber"].Value.ObjectToInt();
                     edtMonthNum.Value = root.Attributes["Periodicity"].Value.ObjectToInt();
-                    if (rdMWeek.Checked)
+                    // Every day of the week (127) in the last week is 月最后一天, the yearly
+                    // panel's when a Month is written.
+                    if (rdMWeek.Checked && root.Attributes["WeekDays"].Value.ObjectToInt() == 127)
+                    {
+                        if (root.Attributes["Month"] == null)
+                            rdMLastDay.Checked = true;
+                        else
+                        {
+                            rdYear.Checked = true;
+                            rdYearLastDay.Checked = true;
+                        }
+                    }
+                    else if (rdMWeek.Checked)
                     {
                         comboBox1.SelectedIndex = root.Attributes["WeekOfMonth"].Value.ObjectToInt() - 1;
                         // WeekDays holds 2^index, so log2 gives the combo index back. For example,
@@ -1397,13 +1419,13 @@ namespace WelreLix.ZalveVoApp
             this.comboBox2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox2.FormattingEnabled = true;
             this.comboBox2.Items.AddRange(new object[] {
+            "星期日",
             "星期一",
             "星期二",
             "星期三",
             "星期四",
             "星期五",
-            "星期六",
-            "星期日"});
+            "星期六"});
             this.comboBox2.Location = new System.Drawing.Point(201, 35);
             this.comboBox2.Name = "comboBox2";
             this.comboBox2.Size = new System.Drawing.Size(90, 20);

@@ -11,7 +11,7 @@ namespace WelreLix.Tests
     /// <summary>
     /// Appointments (J9-J13): frmSchedule as frmCalendar opens it.
     /// </summary>
-    public class AppointmentTests : CalendarTests
+    public class AppointmentTests : CalendarForm
     {
         /// <summary>
         /// Fills frmSchedule's main fields, saves with the base's save button and closes it;

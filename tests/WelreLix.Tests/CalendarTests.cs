@@ -1,20 +1,22 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Drawing;
+using WelreLix.Interface;
+using WelreLix.Lib.SystemLib;
 using WelreLix.ZalveVoApp;
 using Xunit;
 
 namespace WelreLix.Tests
 {
     /// <summary>
-    /// The calendar (J8, J14, J15) and the recurrence it shows, through frmCalendar as the main
-    /// window opens it.
+    /// frmCalendar as the main window opens it, and what its scheduler shows.
     /// </summary>
-    public class CalendarTests : IDisposable
+    public abstract class CalendarForm : IDisposable
     {
         protected readonly TestEnv env = new TestEnv();
         protected frmCalendar form;
@@ -101,7 +103,13 @@ namespace WelreLix.Tests
         {
             Ui.Get<ContextMenuStrip>(Scheduler, "popup").Items.OfType<ToolStripMenuItem>().First(i => i.Text == text).PerformClick();
         }
+    }
 
+    /// <summary>
+    /// The calendar (J8, J14, J15) and the recurrence it shows.
+    /// </summary>
+    public class CalendarTests : CalendarForm
+    {
         [Fact]
         public void StoredAppointmentsShowInMonthAndWeekViewsAndTheViewsSwitch()
         {
@@ -212,6 +220,45 @@ namespace WelreLix.Tests
             Scheduler.GoToDate(new DateTime(2027, 4, 15));
             days.AddRange(Boxes.Select(b => b.Value.Start.Date));
             Assert.Equal(expected.Split(' '), days.Where(d => d.Month < 5).Distinct().Select(d => d.ToString("MM-dd")).ToArray());
+        }
+
+        /// <summary>
+        /// A contact reminder (J7) on 月最后一天, from the monthly or the yearly panel: shown on
+        /// each month's last day, and its option checked again when the reminder reopens.
+        /// </summary>
+        [Theory]
+        [InlineData("rdMonth", "rdMLastDay")]
+        [InlineData("rdYear", "rdYearLastDay")]
+        public void ContactReminderOnTheMonthsLastDay(string panel, string option)
+        {
+            DataSet scher = Ui.Stored("s_scher").DataSet, awoke = Ui.Stored("c_awoke").DataSet;
+            string contact = Guid.NewGuid().ToString();
+            Func<FHumanRemind> open = () =>
+            {
+                FHumanRemind r = new FHumanRemind();
+                r.getData(scher, new BindingSource(scher, "s_scher"), awoke, new BindingSource(awoke, "c_awoke"), contact, "张三");
+                r.Show();
+                return r;
+            };
+            FHumanRemind remind = open();
+            Ui.Get<CheckBox>(remind, "edtSCHE017").Checked = true;
+            Ui.Get<DateTimePicker>(remind, "edtPERI014").Value = new DateTime(2027, 3, 1);
+            Ui.Get<RadioButton>(remind, "rdRepeatNum").Checked = true;
+            Ui.Get<NumericUpDown>(remind, "edtPERI016").Value = 3;
+            Ui.Get<RadioButton>(remind, panel).Checked = true;
+            Ui.Get<RadioButton>(remind, option).Checked = true;
+            Ui.Click(remind, "btnEnter_Click");
+            Assert.Equal(new[] { "03-31", "04-30", "05-31" }, awoke.Tables[0].Rows.Cast<DataRow>().Select(r => DateTime.Parse(r["AWOE002"].ToString()).ToString("MM-dd")).ToArray());
+
+            ServiceProvider.GetSysDataService().SaveXmlData(scher, GlobalVar.AppInfo.XmlUserDataPath + "S_SCHER.XML");
+            Open(new DateTime(2027, 4, 15));
+            Ui.Call(form, "btnViewChange_Click", Ui.Get<ToolStripButton>(form, "btnMonthView"), EventArgs.Empty);
+            Assert.Equal(new[] { "03-31 请联系:张三", "04-30 请联系:张三" }, Shown());
+
+            remind = open();
+            Assert.True(Ui.Get<RadioButton>(remind, panel).Checked);
+            Assert.True(Ui.Get<RadioButton>(remind, option).Checked);
+            remind.Dispose();
         }
 
         [Fact]

@@ -379,8 +379,8 @@ namespace WelreLix.Tests
             {
                 case "daily":
                     Ui.Get<RadioButton>(remind, "rdDay").Checked = true;
-                    Ui.Get<NumericUpDown>(remind, "edtPERI003").Value = 2;
-                    Ui.Get<DateTimePicker>(remind, "edtPERI017").Value = new DateTime(2027, 3, 6);
+                    Ui.Get<NumericUpDown>(remind, "edtPERI003").Value = byCount ? 2 : 1;
+                    Ui.Get<DateTimePicker>(remind, "edtPERI017").Value = new DateTime(2027, 3, 3);
                     break;
                 case "weekly":
                     Ui.Get<RadioButton>(remind, "rdWeek").Checked = true;
@@ -398,8 +398,8 @@ namespace WelreLix.Tests
                 case "monthweek":
                     Ui.Get<RadioButton>(remind, "rdMonth").Checked = true;
                     Ui.Get<RadioButton>(remind, "rdMWeek").Checked = true;
-                    Ui.Get<ComboBox>(remind, "comboBox1").SelectedIndex = 1;
-                    Ui.Get<ComboBox>(remind, "comboBox2").SelectedIndex = 2;
+                    Ui.Get<ComboBox>(remind, "comboBox1").SelectedItem = "第一个";
+                    Ui.Get<ComboBox>(remind, "comboBox2").SelectedItem = "星期一";
                     Ui.Get<NumericUpDown>(remind, "numericUpDown5").Value = 1;
                     break;
                 case "yearday":
@@ -414,12 +414,12 @@ namespace WelreLix.Tests
 
         [Theory]
         [InlineData("daily-count", "2027-03-01 2027-03-03 2027-03-05")]
-        [InlineData("daily-end", "2027-03-01 2027-03-03 2027-03-05")]
+        [InlineData("daily-end", "2027-03-01 2027-03-02 2027-03-03")]
         [InlineData("weekly-count", "2027-03-01 2027-03-03 2027-03-08")]
         [InlineData("weekly-end", "2027-03-01 2027-03-03 2027-03-08")]
         [InlineData("monthday-count", "2027-03-15 2027-04-15 2027-05-15")]
         [InlineData("monthday-end", "2027-03-15 2027-04-15")]
-        [InlineData("monthweek-count", "2027-03-09 2027-04-13 2027-05-11")]
+        [InlineData("monthweek-count", "2027-04-05 2027-05-03 2027-06-07")]
         [InlineData("yearday-end", "2027-06-10 2028-06-10")]
         public void ReminderDatesForEachRepeat(string repeat, string expected)
         {
