@@ -2,6 +2,7 @@
 // navigator beside the scheduler.
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraScheduler.UI
@@ -48,17 +49,29 @@ namespace DevExpress.XtraScheduler.UI
 namespace DevExpress.XtraScheduler
 {
     /// <summary>
-    /// A month calendar: the day chosen in it is shown and selected in its SchedulerControl.
+    /// A month calendar: the day chosen in it is shown and selected in its SchedulerControl, and
+    /// it follows the day that control shows. Its small font fits a whole month in the pane.
     /// </summary>
     public class DateNavigator : MonthCalendar, ISupportInitialize
     {
+        SchedulerControl scheduler;
+
         public DateNavigator()
         {
             MaxSelectionCount = 1;
-            DateChanged += delegate { if (SchedulerControl != null) SchedulerControl.GoToDate(SelectionStart); };
+            Font = new Font(FontFamily.GenericSansSerif, 6f);
+            DateChanged += delegate { if (scheduler != null) scheduler.GoToDate(SelectionStart); };
         }
 
-        public SchedulerControl SchedulerControl { get; set; }
+        public SchedulerControl SchedulerControl
+        {
+            get { return scheduler; }
+            set
+            {
+                scheduler = value;
+                scheduler.VisibleIntervalChanged += delegate { if (SelectionStart != scheduler.Start) SetDate(scheduler.Start); };
+            }
+        }
 
         public DevExpress.XtraEditors.Controls.DateEditCalendarViewType View { get; set; }
 

@@ -167,6 +167,7 @@ namespace DevExpress.XtraScheduler
         public event AppointmentFormEventHandler EditAppointmentFormShowing;
         public event DeleteRecurrentAppointmentFormEventHandler DeleteRecurrentAppointmentFormShowing;
         public event EventHandler SelectionChanged;
+        public event EventHandler VisibleIntervalChanged;
 
         public SchedulerStorage Storage
         {
@@ -186,10 +187,13 @@ namespace DevExpress.XtraScheduler
             Invalidate();
         }
 
+        /// <summary>
+        /// Switching views shows the selected day's day, week or month.
+        /// </summary>
         public SchedulerViewType ActiveViewType
         {
             get { return viewType; }
-            set { viewType = value; Invalidate(); }
+            set { viewType = value; Start = selectedInterval.Start; }
         }
 
         /// <summary>
@@ -198,7 +202,12 @@ namespace DevExpress.XtraScheduler
         public DateTime Start
         {
             get { return start; }
-            set { start = value.Date; Invalidate(); }
+            set
+            {
+                start = value.Date;
+                Invalidate();
+                if (VisibleIntervalChanged != null) VisibleIntervalChanged(this, EventArgs.Empty);
+            }
         }
 
         public TimeInterval SelectedInterval { get { return selectedInterval; } }
@@ -364,7 +373,7 @@ namespace DevExpress.XtraScheduler
             if (viewType == SchedulerViewType.Day || viewType == SchedulerViewType.WorkWeek)
                 for (int h = 0; h < 24; h++)
                 {
-                    KeyValuePair<Rectangle, TimeInterval> slot = cells[2 + h * 2];
+                    KeyValuePair<Rectangle, TimeInterval> slot = cells[1 + h * 2];
                     g.DrawString(h.ToString("00") + ":00", Font, Brushes.Gray, 2, slot.Key.Y);
                 }
             foreach (KeyValuePair<Rectangle, SchedulerHeader> header in headers)
