@@ -109,7 +109,7 @@ namespace WelreLix.ZalveVoApp
                         maxRecurrence = edtPERI016.Value.ObjectToInt();//重复次数
                     else
                     {
-                        TimeSpan ts = edtPERI017.Value - edtPERI014.Value;
+                        TimeSpan ts = edtPERI017.Value.Date - edtPERI014.Value.Date;
                         maxRecurrence = ts.Days + 1;
                     }
 
@@ -856,7 +856,7 @@ namespace WelreLix.ZalveVoApp
 
         /// <summary>
         /// Requires getData to have been called first, because bdsScher and MGuid are read here.
-        /// The time combo is reset to its first entry before any saved values are applied.
+        /// The time combo is reset to its first entry, then set to the saved time if there is one.
         /// </summary>
         private void FHumanRemind_Load(object sender, EventArgs e)
         {
@@ -865,6 +865,7 @@ namespace WelreLix.ZalveVoApp
             if (dr.Length > 0)
             {
                 edtSCHE017.Checked = dr[0]["SCHE017"].ObjectToBoolean();
+                edtSCHE003.SelectedItem = dr[0]["SCHE003"].ToString();
                 System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
                 // Setting XmlResolver to null stops LoadXml from resolving external entities or
                 // DTDs while it parses the stored string.

@@ -145,16 +145,12 @@ namespace WelreLix.ZalveVoApp
 
 
 
-            // The new code is the selected code plus two digits: one past the last child group's,
-            // or "00" for the first. For example, "0001" whose last child group is "000102" gives
-            // "000103", and with none it gives "000100".
+            // The new code is the selected code plus two digits: one past the largest of all child
+            // nodes, groups and contacts alike, or "00" for the first. For example, "0001" whose
+            // children end at "000102" gives "000103", and with none it gives "000100".
             TreeNode tn1 = new TreeNode("我的新组", 0, 0);
-            // 如果已经有子组，则最后一个子组+1
-            int iLast = -1;
-            foreach (TreeNode child in tvGroup.SelectedNode.Nodes)
-                if (child.Name != "Detail")
-                    iLast = Math.Max(iLast, DataLib.ObjectToInt(child.Tag.ToString().Substring(child.Tag.ToString().Length - 2)));
-            tn1.Tag = DataLib.ObjectToString(tvGroup.SelectedNode.Tag) + DataLib.ObjectToString(iLast + 1).PadLeft(2, '0');
+            // 如果已经有子节点，则最后一个子节点+1
+            tn1.Tag = NewChildCode(tvGroup.SelectedNode);
             
             if (!tvGroup.LabelEdit)
                 tvGroup.LabelEdit = true;
@@ -166,6 +162,18 @@ namespace WelreLix.ZalveVoApp
             // tvGroup_AfterLabelEdit.
             InsertNodeToTable(tn1);
             
+        }
+
+        /// <summary>
+        /// The code of a new child node, group or contact: the node's code plus two digits one past
+        /// the largest suffix among all its child nodes, so no two nodes share a code.
+        /// </summary>
+        private string NewChildCode(TreeNode node)
+        {
+            int iLast = -1;
+            foreach (TreeNode child in node.Nodes)
+                iLast = Math.Max(iLast, DataLib.ObjectToInt(child.Tag.ToString().Substring(child.Tag.ToString().Length - 2)));
+            return DataLib.ObjectToString(node.Tag) + DataLib.ObjectToString(iLast + 1).PadLeft(2, '0');
         }
 
         private void btnGroup_Click(object sender, EventArgs e)

@@ -694,10 +694,10 @@ namespace WelreLix.ZalveVoApp
                 // directly.
                 faN.CRMS022 = tvGroup.SelectedNode.Tag.ToString();
 
-                // The code is the tag plus the child count, padded to two digits. For example, tag
-                // "01" with 3 child nodes gives "0103". At 100 or more children PadLeft does not
-                // truncate, so the result is "01100".
-                faN.CRMS021 = string.Concat(DataLib.ObjectToString(tvGroup.SelectedNode.Tag), DataLib.ObjectToString(tvGroup.SelectedNode.Nodes.Count).PadLeft(2, '0'));
+                // The code is made as a new group's is: the tag plus two digits one past the
+                // largest child node's. At 100 or more PadLeft does not truncate, so "01" whose
+                // children end at "0199" gives "01100".
+                faN.CRMS021 = NewChildCode(tvGroup.SelectedNode);
 
                 faN.ShowDialog();
                     // The form is refreshed after the dialog closes, whatever the dialog result.

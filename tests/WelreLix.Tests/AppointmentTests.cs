@@ -270,11 +270,14 @@ namespace WelreLix.Tests
             Ui.Store("c_awoke", new object[] { "AWOE800", Guid.NewGuid().ToString(), "AWOE700", plain, "AWOE002", March10.ToShortDateString() });
             Ui.Store("c_files", new object[] { "FILE800", Guid.NewGuid().ToString(), "FILE700", plain, "FILE001", 1 });
             Ui.Store("h_humas", new object[] { "HUMS800", Guid.NewGuid().ToString(), "HUMS700", plain, "HUMS002", 1 });
-            Open(March10);
+            Open(new DateTime(2027, 3, 1));
             Ui.Call(form, "btnViewChange_Click", Ui.Get<ToolStripButton>(form, "btnMonthView"), EventArgs.Empty);
 
+            // Selected in month view away from the navigator's day, then the toolbar delete in day view.
             ClickAppointment("会议", March10);
+            Ui.Call(form, "btnViewChange_Click", Ui.Get<ToolStripButton>(form, "btnDayView"), EventArgs.Empty);
             Ui.Modal(() => Ui.Click(form, "btnDelScheduler_Click"), Ui.Answer("Yes"));
+            Ui.Call(form, "btnViewChange_Click", Ui.Get<ToolStripButton>(form, "btnMonthView"), EventArgs.Empty);
             Assert.Empty(Ui.Stored("s_scher").Select("SCHE800='" + plain + "'"));
             Assert.Empty(Ui.Stored("c_awoke").Rows);
             Assert.Empty(Ui.Stored("c_files").Rows);

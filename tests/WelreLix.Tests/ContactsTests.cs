@@ -266,6 +266,19 @@ namespace WelreLix.Tests
             Assert.Equal("朋友", Find(Tree.Nodes, "赵六").Parent.Text);
             Assert.Single(Ui.Stored("h_labels").Select("LABE001='邻居'"));
 
+            // A subgroup beside contacts, and a contact added after another of its group is deleted,
+            // take codes no other node has.
+            Tree.SelectedNode = Find(Tree.Nodes, "朋友");
+            Ui.Click(form, "btnNewGroup_Click");
+            Tree.SelectedNode = Find(Tree.Nodes, "同事");
+            SelectListed("Alice");
+            Ui.Modal(() => Ui.Click(form, "btnDelete_Click"), Ui.Answer("OK"));
+            Tree.SelectedNode = Find(Tree.Nodes, "同事");
+            Ui.Modal(() => Ui.Click(form, "btnNewHuman_Click"), SaveContact("INFO001", "孙七"));
+            string[] codes = Ui.Stored("h_trees").Rows.Cast<DataRow>().Select(r => r["TREE001"].ToString())
+                .Concat(Ui.Stored("h_infos").Rows.Cast<DataRow>().Select(r => r["CRMS021"].ToString())).ToArray();
+            Assert.Equal(codes.Length, codes.Distinct().Count());
+
             Tree.SelectedNode = Find(Tree.Nodes, "朋友");
             List.Items.Cast<ListViewItem>().First(i => i.Text == "张三").Selected = true;
             DateTime later = DateTime.Today.AddDays(5);
@@ -353,10 +366,24 @@ namespace WelreLix.Tests
             }, remind =>
             {
                 SetRepeat(remind, "daily-count");
+                Ui.Get<ComboBox>(remind, "edtSCHE003").SelectedItem = "9:00";
                 Ui.Click(remind, "btnEnter_Click");
             });
 
+            // Reopened, the reminder shows its stored time.
+            SelectListed("Alice");
+            Ui.Modal(() => Ui.Click(form, "listView1_DoubleClick"), f =>
+            {
+                Ui.Control<Button>(f, "btnRemind").PerformClick();
+                Ui.Control<Button>(f, "btnCancel").PerformClick();
+            }, remind =>
+            {
+                Assert.Equal("9:00", Ui.Get<ComboBox>(remind, "edtSCHE003").Text);
+                remind.Close();
+            });
+
             DataRow schedule = Ui.Stored("s_scher").Select("SCHE020='" + g2 + "'")[0];
+            Assert.Equal("9:00", schedule["SCHE003"]);
             Assert.Equal(2, schedule["SCHE018"]);
             Assert.Equal("请联系:Alice", schedule["SCHE001"]);
             Assert.Contains("Type = \"0\"", schedule["SCHE021"].ToString());
@@ -380,7 +407,9 @@ namespace WelreLix.Tests
                 case "daily":
                     Ui.Get<RadioButton>(remind, "rdDay").Checked = true;
                     Ui.Get<NumericUpDown>(remind, "edtPERI003").Value = byCount ? 2 : 1;
-                    Ui.Get<DateTimePicker>(remind, "edtPERI017").Value = new DateTime(2027, 3, 3);
+                    // Dates picked keep the pickers' times of day, the end picker's a little earlier.
+                    Ui.Get<DateTimePicker>(remind, "edtPERI014").Value = March1.AddHours(12);
+                    Ui.Get<DateTimePicker>(remind, "edtPERI017").Value = new DateTime(2027, 3, 3, 11, 59, 59);
                     break;
                 case "weekly":
                     Ui.Get<RadioButton>(remind, "rdWeek").Checked = true;
