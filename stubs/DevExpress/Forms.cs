@@ -55,13 +55,13 @@ namespace DevExpress.XtraScheduler
     public class DateNavigator : MonthCalendar, ISupportInitialize
     {
         SchedulerControl scheduler;
-        bool following;
 
         public DateNavigator()
         {
             MaxSelectionCount = 1;
             Font = new Font(FontFamily.GenericSansSerif, 6f);
-            DateChanged += delegate { if (scheduler != null && !following) scheduler.GoToDate(SelectionStart); };
+            // A date that came from the scheduler is not handed back to it, so its selection stays.
+            DateChanged += delegate { if (scheduler != null && SelectionStart != scheduler.Start) scheduler.GoToDate(SelectionStart); };
         }
 
         public SchedulerControl SchedulerControl
@@ -70,14 +70,7 @@ namespace DevExpress.XtraScheduler
             set
             {
                 scheduler = value;
-                // A date that came from the scheduler is not handed back to it, so its selection
-                // stays.
-                scheduler.VisibleIntervalChanged += delegate
-                {
-                    following = true;
-                    if (SelectionStart != scheduler.Start) SetDate(scheduler.Start);
-                    following = false;
-                };
+                scheduler.VisibleIntervalChanged += delegate { if (SelectionStart != scheduler.Start) SetDate(scheduler.Start); };
             }
         }
 
