@@ -253,9 +253,10 @@ namespace WelreLix.DAL
             {
                 Conn.Open();
 
-                // The restrictions are catalog, schema and table, and null matches any value. A
-                // table with this name in any database visible to the login is therefore listed.
-                oSchemaTable = Conn.GetSchema("Columns", new string[] { null, null, ATableName });
+                // The restrictions are catalog, schema and table, and null matches any value. The
+                // schema is the connection's own database, so a table of the same name in another
+                // database visible to the login is not listed.
+                oSchemaTable = Conn.GetSchema("Columns", new string[] { null, Conn.Database, ATableName });
             }
             return oSchemaTable;
         }

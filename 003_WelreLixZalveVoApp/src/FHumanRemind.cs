@@ -166,7 +166,7 @@ namespace WelreLix.ZalveVoApp
                     if (WeekTime == "Sunday") WeekDate = "7";
                     // breakDate holds one digit for each ticked day, in Monday-to-Sunday order, so
                     // the digits are always ascending. For example, Monday and Friday give "15".
-                    // If no day is ticked the string is empty and the for loops below do nothing.
+                    // If no day is ticked, the start's own weekday is used, as the calendar does.
                     if (edtMonday.Checked) breakDate += "1";
                     if (edtTuesday.Checked) breakDate += "2";
                     if (edtWednesday.Checked) breakDate += "3";
@@ -174,6 +174,7 @@ namespace WelreLix.ZalveVoApp
                     if (edtFriday.Checked) breakDate += "5";
                     if (edtSaturday.Checked) breakDate += "6";
                     if (edtSunday.Checked) breakDate += "7";
+                    if (breakDate == "") breakDate = WeekDate;
                     // Count mode. The variable i counts the reminders emitted so far, and j is the
                     // week offset from the start week.
                     if (rdRepeatNum.Checked)
@@ -208,9 +209,10 @@ namespace WelreLix.ZalveVoApp
                                 else if (j != 0)
                                 {
                                     // For every later week, the date is Monday of the start week +
-                                    // 7·j + (day digit - 1). Continuing the example, j = 1 gives
-                                    // Monday at +7 and Friday at +11 from that Monday.
-                                    beginTime = SunTime.Date.AddDays(j * 7 + (Convert.ToInt32(breakDate.Substring(k, 1))) - 1);
+                                    // 7·j·(week interval) + (day digit - 1). Continuing the example
+                                    // with an interval of 1, j = 1 gives Monday at +7 and Friday at
+                                    // +11 from that Monday.
+                                    beginTime = SunTime.Date.AddDays(j * 7 * edtWeekNum.Value.ObjectToInt() + (Convert.ToInt32(breakDate.Substring(k, 1))) - 1);
                                     if (i < edtPERI016.Value)
                                     {
                                         RecurrenceC_AWOKE(beginTime.ToShortDateString(), edtSCHE003.Text);
@@ -247,14 +249,13 @@ namespace WelreLix.ZalveVoApp
                                 }
                                 else if (j != 0)
                                 {
-                                    beginTime = SunTime.Date.AddDays(j * 7 + (Convert.ToInt32(breakDate.Substring(k, 1))) - 1);
+                                    beginTime = SunTime.Date.AddDays(j * 7 * edtWeekNum.Value.ObjectToInt() + (Convert.ToInt32(breakDate.Substring(k, 1))) - 1);
                                     if (beginTime <= edtPERI017.Value.Date && SunTime <= edtPERI017.Value.Date)
                                         RecurrenceC_AWOKE(beginTime.ToShortDateString(), edtSCHE003.Text);
                                 }
                             }
                             // The loop ends once the last date computed in a week reaches the end
-                            // date. beginTime keeps its value from the last ticked day, so with an
-                            // empty breakDate it never advances.
+                            // date. beginTime keeps its value from the last ticked day.
                             if (beginTime >= edtPERI017.Value.Date)
                                 break;
                             j++;
@@ -279,9 +280,9 @@ namespace WelreLix.ZalveVoApp
                         }
                         // Day-of-month mode. If the chosen day is still ahead in the start month,
                         // the first date falls in that month; otherwise it moves to the next
-                        // month. The day is capped at the length of the start month. For example,
-                        // a start of Jan 20 with day 15 gives Feb 15, and a start of Jan 10 with
-                        // day 31 gives Jan 31.
+                        // month. The day is capped at the length of the month it falls in. For
+                        // example, a start of Jan 20 with day 15 gives Feb 15, a start of Jan 10
+                        // with day 31 gives Jan 31, and a start of Jan 31 with day 31 gives Feb 28.
                         if (edtPERI014.Value.Day < edtPERI006.Text.ObjectToInt())
                         {
                             beginTime = (edtPERI014.Value.Year + "-" + edtPERI014.Value.Month + "-" + (edtPERI006.Text.ObjectToInt() > edtPERI014.Value.DaysOfMonth() ? edtPERI014.Value.DaysOfMonth().ToString() : edtPERI006.Text)).ObjectToDateTime();
@@ -292,8 +293,8 @@ namespace WelreLix.ZalveVoApp
                             // wraps to 1 while the Year taken from the start date would not
                             // change.
                             if (edtPERI014.Value.Month == 12)
-                                beginTime = ((edtPERI014.Value.Year + 1) + "-" + (edtPERI014.Value.AddMonths(1).Month) + "-" + (edtPERI006.Text.ObjectToInt() > edtPERI014.Value.DaysOfMonth() ? edtPERI014.Value.DaysOfMonth().ToString() : edtPERI006.Text)).ObjectToDateTime();
-                            else { beginTime = (edtPERI014.Value.Year + "-" + (edtPERI014.Value.AddMonths(1).Month) + "-" + (edtPERI006.Text.ObjectToInt() > edtPERI014.Value.DaysOfMonth() ? edtPERI014.Value.DaysOfMonth().ToString() : edtPERI006.Text)).ObjectToDateTime(); }
+                                beginTime = ((edtPERI014.Value.Year + 1) + "-" + (edtPERI014.Value.AddMonths(1).Month) + "-" + (edtPERI006.Text.ObjectToInt() > edtPERI014.Value.AddMonths(1).DaysOfMonth() ? edtPERI014.Value.AddMonths(1).DaysOfMonth().ToString() : edtPERI006.Text)).ObjectToDateTime();
+                            else { beginTime = (edtPERI014.Value.Year + "-" + (edtPERI014.Value.AddMonths(1).Month) + "-" + (edtPERI006.Text.ObjectToInt() > edtPERI014.Value.AddMonths(1).DaysOfMonth() ? edtPERI014.Value.AddMonths(1).DaysOfMonth().ToString() : edtPERI006.Text)).ObjectToDateTime(); }
                         }
 
                         for (int i = 0; i < maxRecurrence; i++)
@@ -311,8 +312,10 @@ namespace WelreLix.ZalveVoApp
                             }
                             RecurrenceC_AWOKE(beginTime.ToShortDateString(), edtSCHE003.Text);
                             // Later dates step by edtMonthNum months, which ranges from 1 to 12.
-                            // AddMonths clamps to the end of a shorter month.
+                            // AddMonths clamps to the end of a shorter month, so the chosen day is
+                            // put back where the month has it.
                             beginTime = beginTime.Date.AddMonths(edtMonthNum.Value.ObjectToInt());
+                            beginTime = beginTime.AddDays(Math.Min(edtPERI006.Value.ObjectToInt(), beginTime.DaysOfMonth()) - beginTime.Day);
                         }
                     }
                     else if (rdMWeek.Checked)
@@ -418,8 +421,10 @@ namespace WelreLix.ZalveVoApp
                         }
 
                         // Yearly fixed date. The month comes from comboBox5 (index + 1) and the
-                        // day from numericUpDown7 (1 to 31), in the start year.
-                        beginTime = (edtPERI014.Value.Year + "-" + (comboBox5.SelectedIndex + 1) + "-" + numericUpDown7.Value.ToString()).ObjectToDateTime();
+                        // day from numericUpDown7 (1 to 31), in the start year, capped at the
+                        // month's length: day 30 in February gives February 28.
+                        beginTime = (edtPERI014.Value.Year + "-" + (comboBox5.SelectedIndex + 1) + "-1").ObjectToDateTime();
+                        beginTime = beginTime.AddDays(Math.Min(numericUpDown7.Value.ObjectToInt(), beginTime.DaysOfMonth()) - 1);
                         for (int i = 0; i < maxRecurrence; i++)
                         {
                             //如果类型为结束日期
@@ -490,8 +495,7 @@ namespace WelreLix.ZalveVoApp
                             maxRecurrence = ts.Days;
                         }
 
-                        // This branch steps one month at a time, in the same way as the monthly
-                        // last-day branch.
+                        // The last day of the start month, then of the same month each year.
                         beginTime = edtPERI014.Value.MonthLastDate();
                         for (int i = 0; i < maxRecurrence; i++)
                         {
@@ -507,7 +511,7 @@ namespace WelreLix.ZalveVoApp
                                 }
                             }
                             RecurrenceC_AWOKE(beginTime.ToShortDateString(), edtSCHE003.Text);
-                            beginTime = beginTime.Date.AddMonths(1).MonthLastDate();
+                            beginTime = beginTime.Date.AddMonths(12).MonthLastDate();
                         }
                     }
                     #endregion
@@ -745,8 +749,7 @@ namespace WelreLix.ZalveVoApp
                     str += string.Format("Start = \"{0}\" ", edtPERI014.Value);
                     str += string.Format("End = \"{0}\" ", edtPERI017.Value);
                     str += string.Format("DayNumber = \"{0}\" ", numericUpDown7.Value);
-                    // 月最后一天 repeats each month, as its reminders do, so its Type is monthly.
-                    str += string.Format("Type = \"{0}\" ", rdYearLastDay.Checked ? 2 : 3);
+                    str += string.Format("Type = \"{0}\" ", 3);
                     str += string.Format("Range = \"{0}\" ", rdRepeatNum.Checked ? 1 : 2);
                     str += string.Format("OccurrenceCount = \"{0}\" ", edtPERI016.Value);
                     str += string.Format("Id = \"{0}\" ", Guid22);
@@ -763,11 +766,11 @@ namespace WelreLix.ZalveVoApp
                     }
                     else
                     {
-                        // The monthly 月最后一天; Month 0 tells FHumanRemind_Load it is this panel's.
-                        str += string.Format("Periodicity = \"{0}\" ", 1);
+                        // 月最后一天: every day of the week (127) in the last week (5) of the start
+                        // month, each year.
                         str += string.Format("WeekDays = \"{0}\" ", 127);
                         str += string.Format("WeekOfMonth = \"{0}\" ", 5);
-                        str += string.Format("Month = \"{0}\" ", 0);
+                        str += string.Format("Month = \"{0}\" ", edtPERI014.Value.Month);
                     }
                 }
                 str += "/>";
@@ -914,18 +917,9 @@ namespace WelreLix.ZalveVoApp
 
                     edtPERI006.Value = root.Attributes["DayNumber"].Value.ObjectToInt();
                     edtMonthNum.Value = root.Attributes["Periodicity"].Value.ObjectToInt();
-                    // Every day of the week (127) in the last week is 月最后一天, the yearly
-                    // panel's when a Month is written.
+                    // Every day of the week (127) in the last week is 月最后一天.
                     if (rdMWeek.Checked && root.Attributes["WeekDays"].Value.ObjectToInt() == 127)
-                    {
-                        if (root.Attributes["Month"] == null)
-                            rdMLastDay.Checked = true;
-                        else
-                        {
-                            rdYear.Checked = true;
-                            rdYearLastDay.Checked = true;
-                        }
-                    }
+                        rdMLastDay.Checked = true;
                     else if (rdMWeek.Checked)
                     {
                         comboBox1.SelectedIndex = root.Attributes["WeekOfMonth"].Value.ObjectToInt() - 1;
@@ -947,6 +941,9 @@ namespace WelreLix.ZalveVoApp
                         comboBox5.SelectedIndex = root.Attributes["Month"].Value.ObjectToInt() - 1;
                         numericUpDown7.Value = root.Attributes["DayNumber"].Value.ObjectToInt();
                     }
+                    // Every day of the week (127) in the last week is 月最后一天.
+                    else if (root.Attributes["WeekDays"].Value.ObjectToInt() == 127)
+                        rdYearLastDay.Checked = true;
                     else
                     {
                         comboBox4.SelectedIndex = root.Attributes["WeekOfMonth"].Value.ObjectToInt() - 1;

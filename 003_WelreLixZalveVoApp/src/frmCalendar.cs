@@ -98,6 +98,7 @@ namespace WelreLix.ZalveVoApp
             }
 
             frmSch.ShowDialog();
+            frmSch.Dispose();
 
             // The bound filter is cleared after the dialog closes, in case the dialog filtered
             // bdsMaster. Otherwise the scheduler would show only part of the rows.
@@ -535,9 +536,9 @@ namespace WelreLix.ZalveVoApp
                     }
 
                     // The only reminders removed here are for this appointment on the occurrence's
-                    // own date, compared as a short date string. Reminders on other dates in the
-                    // series are kept.
-                    DataRow[] awokRows = ((DataSet)bdsC_AWOKE.DataSource).Tables["c_awoke"].Select(string.Format("AWOE700='{0}' and AWOE002='{1}'", apt.CustomFields["SCHE800"], apt.Start.ToShortDateString()));
+                    // own date (AWOE008, whatever days ahead it reminds), compared as a short date
+                    // string. Reminders on other dates in the series are kept.
+                    DataRow[] awokRows = ((DataSet)bdsC_AWOKE.DataSource).Tables["c_awoke"].Select(string.Format("AWOE700='{0}' and AWOE008='{1}'", apt.CustomFields["SCHE800"], apt.Start.ToShortDateString()));
                     foreach (DataRow awokRow in awokRows)
                     {
                         awokRow.Delete();
@@ -698,8 +699,8 @@ namespace WelreLix.ZalveVoApp
         }
 
         /// <summary>
-        /// Non-recurring deletes coming from the storage go through DeleteRecurring using the first
-        /// selected appointment. Answering No cancels the deletion in the storage.
+        /// Non-recurring deletes coming from the storage go through DeleteRecurring with the
+        /// appointment being deleted. Answering No cancels the deletion in the storage.
         /// </summary>
         private void schedulerStorage1_AppointmentDeleting(object sender, PersistentObjectCancelEventArgs e)
         {
@@ -707,7 +708,7 @@ namespace WelreLix.ZalveVoApp
         
             //不是循环 
             DialogResult dr = ShowMsg(MsgType.YesNo, " 您确定要删除所选择的日程？");
-            if (dr == DialogResult.Yes) DeleteRecurring(selAppts[0], false, false);
+            if (dr == DialogResult.Yes) DeleteRecurring((Appointment)e.Object, false, false);
             else e.Cancel = true;
         }
 

@@ -180,6 +180,9 @@ namespace WelreLix.ZalveVoApp
         {
 
             tvGroup.LabelEdit = true;
+            // The group view attaches again the handler that the category views detach, once.
+            tvGroup.MouseDown -= new System.Windows.Forms.MouseEventHandler(tvGroup_MouseDown);
+            tvGroup.MouseDown += new System.Windows.Forms.MouseEventHandler(tvGroup_MouseDown);
             panel4.Visible = true;
             pl1.Visible = true;
             // Clearing before re-adding the root avoids duplicate nodes on repeated clicks. The

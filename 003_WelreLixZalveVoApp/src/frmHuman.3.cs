@@ -703,6 +703,7 @@ namespace WelreLix.ZalveVoApp
                     // The form is refreshed after the dialog closes, whatever the dialog result.
                     RushForm();                  
             }
+            faN.Dispose();
         }
         /// <summary>
         /// 重写绑定方法
@@ -774,6 +775,7 @@ namespace WelreLix.ZalveVoApp
             Guid guid = new Guid(listView1.SelectedItems[0].SubItems[6].Text);
             faN.masterGuid = guid;
             faN.ShowDialog();
+            faN.Dispose();
             RushForm();
         }
         /// <summary>
@@ -793,6 +795,7 @@ namespace WelreLix.ZalveVoApp
             Guid guid = new Guid(drs[0]["INFO800"].ToString());
             faN.masterGuid = guid;
             faN.ShowDialog();
+            faN.Dispose();
             RushForm();
         }
 

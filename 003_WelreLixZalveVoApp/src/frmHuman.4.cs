@@ -86,11 +86,10 @@ namespace WelreLix.ZalveVoApp
             {
                 Classfun sfx = new Classfun();
                 // String == is ordinal and case-sensitive. A row passes when ChineseCap of the
-                // first character returns "A", or when that character is a lowercase a. Every row
-                // needs a non-empty INFO001: Substring(0, 1) throws ArgumentOutOfRangeException on
-                // an empty string, which is also what DBNull gives, and the list is then left with
-                // only the rows added so far.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "A" || h_ba["INFO001"].ToString().Substring(0, 1) == "a")
+                // first character returns "A", or when that character is a lowercase a. An empty
+                // INFO001, which is also what DBNull gives, is padded to one space, which matches
+                // no letter.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "A" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "a")
                 {
                     int imageIndex;
                     // Same icon rule as the search box: 1 for 男, 2 for 女, 0 otherwise.
@@ -125,9 +124,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row, because Substring(0, 1) throws on an
-                // empty name.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "B" || h_ba["INFO001"].ToString().Substring(0, 1) == "b")
+                // An empty INFO001 is padded to one space, which matches no letter.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "B" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "b")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -159,9 +157,9 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row; the comparison is case-sensitive on
+                // An empty INFO001 is padded to one space; the comparison is case-sensitive on
                 // both sides.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "C" || h_ba["INFO001"].ToString().Substring(0, 1) == "c")
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "C" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "c")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -192,9 +190,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row, because Substring(0, 1) throws on an
-                // empty name.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "D" || h_ba["INFO001"].ToString().Substring(0, 1) == "d")
+                // An empty INFO001 is padded to one space, which matches no letter.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "D" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "d")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -225,8 +222,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row; both comparisons are ordinal.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "E" || h_ba["INFO001"].ToString().Substring(0, 1) == "e")
+                // An empty INFO001 is padded to one space; both comparisons are ordinal.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "E" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "e")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -257,9 +254,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row, because Substring(0, 1) throws on an
-                // empty name.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "F" || h_ba["INFO001"].ToString().Substring(0, 1) == "f")
+                // An empty INFO001 is padded to one space, which matches no letter.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "F" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "f")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -290,8 +286,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row; both comparisons are ordinal.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "G" || h_ba["INFO001"].ToString().Substring(0, 1) == "g")
+                // An empty INFO001 is padded to one space; both comparisons are ordinal.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "G" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "g")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -322,9 +318,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row, because Substring(0, 1) throws on an
-                // empty name.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "H" || h_ba["INFO001"].ToString().Substring(0, 1) == "h")
+                // An empty INFO001 is padded to one space, which matches no letter.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "H" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "h")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -355,8 +350,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row; both comparisons are ordinal.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "I" || h_ba["INFO001"].ToString().Substring(0, 1) == "i")
+                // An empty INFO001 is padded to one space; both comparisons are ordinal.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "I" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "i")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -387,9 +382,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row, because Substring(0, 1) throws on an
-                // empty name.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "J" || h_ba["INFO001"].ToString().Substring(0, 1) == "j")
+                // An empty INFO001 is padded to one space, which matches no letter.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "J" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "j")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -420,8 +414,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row; both comparisons are ordinal.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "K" || h_ba["INFO001"].ToString().Substring(0, 1) == "k")
+                // An empty INFO001 is padded to one space; both comparisons are ordinal.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "K" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "k")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -452,9 +446,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row, because Substring(0, 1) throws on an
-                // empty name.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "L" || h_ba["INFO001"].ToString().Substring(0, 1) == "l")
+                // An empty INFO001 is padded to one space, which matches no letter.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "L" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "l")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -485,8 +478,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row; both comparisons are ordinal.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "M" || h_ba["INFO001"].ToString().Substring(0, 1) == "m")
+                // An empty INFO001 is padded to one space; both comparisons are ordinal.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "M" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "m")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -517,9 +510,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row, because Substring(0, 1) throws on an
-                // empty name.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "N" || h_ba["INFO001"].ToString().Substring(0, 1) == "n")
+                // An empty INFO001 is padded to one space, which matches no letter.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "N" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "n")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -550,8 +542,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row; both comparisons are ordinal.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "O" || h_ba["INFO001"].ToString().Substring(0, 1) == "o")
+                // An empty INFO001 is padded to one space; both comparisons are ordinal.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "O" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "o")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -582,9 +574,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row, because Substring(0, 1) throws on an
-                // empty name.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "P" || h_ba["INFO001"].ToString().Substring(0, 1) == "p")
+                // An empty INFO001 is padded to one space, which matches no letter.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "P" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "p")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -615,8 +606,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row; both comparisons are ordinal.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "Q" || h_ba["INFO001"].ToString().Substring(0, 1) == "q")
+                // An empty INFO001 is padded to one space; both comparisons are ordinal.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "Q" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "q")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -647,9 +638,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row, because Substring(0, 1) throws on an
-                // empty name.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "R" || h_ba["INFO001"].ToString().Substring(0, 1) == "r")
+                // An empty INFO001 is padded to one space, which matches no letter.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "R" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "r")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -680,8 +670,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row; both comparisons are ordinal.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "S" || h_ba["INFO001"].ToString().Substring(0, 1) == "s")
+                // An empty INFO001 is padded to one space; both comparisons are ordinal.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "S" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "s")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -712,9 +702,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row, because Substring(0, 1) throws on an
-                // empty name.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "T" || h_ba["INFO001"].ToString().Substring(0, 1) == "t")
+                // An empty INFO001 is padded to one space, which matches no letter.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "T" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "t")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;
@@ -745,8 +734,8 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow h_ba in h_bas)
             {
                 Classfun sfx = new Classfun();
-                // Requires a non-empty INFO001 for every row; both comparisons are ordinal.
-                if (sfx.ChineseCap(h_ba["INFO001"].ToString().Substring(0, 1)) == "U" || h_ba["INFO001"].ToString().Substring(0, 1) == "u")
+                // An empty INFO001 is padded to one space; both comparisons are ordinal.
+                if (sfx.ChineseCap(h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "U" || h_ba["INFO001"].ToString().PadRight(1).Substring(0, 1) == "u")
                 {
                     int imageIndex;
                     if (h_ba["INFO024"].ToString() == "男") imageIndex = 1; else if (h_ba["INFO024"].ToString() == "女") imageIndex = 2; else imageIndex = 0;

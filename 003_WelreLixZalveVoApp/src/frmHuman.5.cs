@@ -25,11 +25,11 @@ namespace WelreLix.ZalveVoApp
             foreach (DataRow MasterRow in MasterRows)
             {
                 // ChineseCap is applied to the first character of INFO001. The row is shown when
-                // it returns V or when that character is a lowercase v. Substring(0, 1) needs
-                // INFO001 to be at least one character long.
+                // it returns V or when that character is a lowercase v. An empty
+                // INFO001 is padded to one space first.
                 Classfun class0 = new Classfun();
                 //如果首字母为"V",则在列表中现实。
-                if (class0.ChineseCap(MasterRow["INFO001"].ToString().Substring(0, 1)) == "V" || MasterRow["INFO001"].ToString().Substring(0, 1) == "v")
+                if (class0.ChineseCap(MasterRow["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "V" || MasterRow["INFO001"].ToString().PadRight(1).Substring(0, 1) == "v")
                 {
 
                     int imageNo;
@@ -71,7 +71,7 @@ namespace WelreLix.ZalveVoApp
                 // This is the same filter as toolStripButtonV_Click, using W.
                 Classfun class0 = new Classfun();
                 //如果首字母为"W",则在列表中现实。
-                if (class0.ChineseCap(MasterRow["INFO001"].ToString().Substring(0, 1)) == "W" || MasterRow["INFO001"].ToString().Substring(0, 1) == "w")
+                if (class0.ChineseCap(MasterRow["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "W" || MasterRow["INFO001"].ToString().PadRight(1).Substring(0, 1) == "w")
                 {
 
                     int imageNo;
@@ -107,7 +107,7 @@ namespace WelreLix.ZalveVoApp
                 // This is the same filter as toolStripButtonV_Click, using X.
                 Classfun class0 = new Classfun();
                 //如果首字母为"X",则在列表中现实。
-                if (class0.ChineseCap(MasterRow["INFO001"].ToString().Substring(0, 1)) == "X" || MasterRow["INFO001"].ToString().Substring(0, 1) == "x")
+                if (class0.ChineseCap(MasterRow["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "X" || MasterRow["INFO001"].ToString().PadRight(1).Substring(0, 1) == "x")
                 {
 
                     int imageNo;
@@ -143,7 +143,7 @@ namespace WelreLix.ZalveVoApp
                 // This is the same filter as toolStripButtonV_Click, using Y.
                 Classfun class0 = new Classfun();
                 //如果首字母为"Y",则在列表中现实。
-                if (class0.ChineseCap(MasterRow["INFO001"].ToString().Substring(0, 1)) == "Y" || MasterRow["INFO001"].ToString().Substring(0, 1) == "y")
+                if (class0.ChineseCap(MasterRow["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "Y" || MasterRow["INFO001"].ToString().PadRight(1).Substring(0, 1) == "y")
                 {
 
                     int imageNo;
@@ -180,7 +180,7 @@ namespace WelreLix.ZalveVoApp
                 // This is the same filter as toolStripButtonV_Click, using Z.
                 Classfun class0 = new Classfun();
                 //如果首字母为"Z",则在列表中现实。
-                if (class0.ChineseCap(MasterRow["INFO001"].ToString().Substring(0, 1)) == "Z" || MasterRow["INFO001"].ToString().Substring(0, 1) == "z")
+                if (class0.ChineseCap(MasterRow["INFO001"].ToString().PadRight(1).Substring(0, 1)) == "Z" || MasterRow["INFO001"].ToString().PadRight(1).Substring(0, 1) == "z")
                 {
 
                     int imageNo;
@@ -624,8 +624,8 @@ namespace WelreLix.ZalveVoApp
         private void picListviewBinding()
         {
           
-            // Any exception, such as a missing picture file, ends the loop silently. Pictures
-            // added before it stay listed.
+            // A missing or unreadable picture file is skipped, and the rest are still listed. Any
+            // other exception ends the loop silently; pictures added before it stay listed.
             try
             {
                 lvPictrues.Items.Clear();
@@ -636,6 +636,7 @@ namespace WelreLix.ZalveVoApp
                 tabPage5.Text = "图片(" + selectRows.Length.ToString() + ")";
                 foreach (DataRow row in selectRows)
                 {
+                    if (!File.Exists(row["PICT001"].ToString())) continue;
                     FileStream fs = new FileStream(row["PICT001"].ToString(), FileMode.Open, FileAccess.Read);
                     try
                     {
@@ -655,6 +656,7 @@ namespace WelreLix.ZalveVoApp
 
                         imageList1.Images.Add(row["PICT002"].ToString(), img);
                     }
+                    catch (ArgumentException) { continue; }
                     finally
                     {
                         if (fs != null) fs.Dispose();
@@ -911,6 +913,7 @@ namespace WelreLix.ZalveVoApp
             faN.MyMasterState = SysLib.MasterState.Modify;//编辑模式
             faN.masterGuid = new Guid(lvHumas.SelectedItems[0].SubItems[1].Text);
             faN.ShowDialog();
+            faN.Dispose();
             RushForm();
         }
 

@@ -1868,6 +1868,16 @@ namespace WelreLix.ZalveVoApp
                     row.Delete();         //删掉重复表对应的数据
                 }
                 //主表数据保存
+                // The times, reminder, label and status are written with repeat on or off.
+                ((DataRowView)bdsMaster.Current).Row["SCHE002"] = edtSCHE002.Value.ToShortDateString() + " " + edtSCHE003.Text;
+                ((DataRowView)bdsMaster.Current).Row["SCHE004"] = edtSCHE004.Value.ToShortDateString() + " " + edtSCHE005.Text;
+                ((DataRowView)bdsMaster.Current).Row["SCHE003"] = edtSCHE003.Text;
+                ((DataRowView)bdsMaster.Current).Row["SCHE005"] = edtSCHE005.Text;
+                ((DataRowView)bdsMaster.Current).Row["SCHE006"] = DataLib.ObjectToInt(edtSCHE006.Text);
+                ((DataRowView)bdsMaster.Current).Row["SCHE007"] = edtSCHE007.Text;
+                ((DataRowView)bdsMaster.Current).Row["SCHE008"] = edtSCHE008.Checked;
+                ((DataRowView)bdsMaster.Current).Row["SCHE010"] = edtSCHE010.SelectedIndex;
+                ((DataRowView)bdsMaster.Current).Row["SCHE019"] = edtSCHE019.SelectedIndex;
                 if (!edtSCHE017.Checked)            //没有选择重复 
                 {
                     ((DataRowView)bdsMaster.Current).Row["SCHE017"] = 0;
@@ -1879,15 +1889,6 @@ namespace WelreLix.ZalveVoApp
                     ((DataRowView)bdsMaster.Current).Row["SCHE017"] = 1;
                     ((DataRowView)bdsMaster.Current).Row["SCHE011"] = 1;
                     ((DataRowView)bdsMaster.Current).Row["SCHE022"] = recurrenceinId;
-                    ((DataRowView)bdsMaster.Current).Row["SCHE002"] = edtSCHE002.Value.ToShortDateString() + " " + edtSCHE003.Text;
-                    ((DataRowView)bdsMaster.Current).Row["SCHE004"] = edtSCHE004.Value.ToShortDateString() + " " + edtSCHE005.Text;
-                    ((DataRowView)bdsMaster.Current).Row["SCHE003"] = edtSCHE003.Text;
-                    ((DataRowView)bdsMaster.Current).Row["SCHE005"] = edtSCHE005.Text;
-                    ((DataRowView)bdsMaster.Current).Row["SCHE006"] = DataLib.ObjectToInt(edtSCHE006.Text);
-                    ((DataRowView)bdsMaster.Current).Row["SCHE007"] = edtSCHE007.Text;
-                    ((DataRowView)bdsMaster.Current).Row["SCHE008"] = edtSCHE008.Checked;
-                    ((DataRowView)bdsMaster.Current).Row["SCHE010"] = edtSCHE010.SelectedIndex;
-                    ((DataRowView)bdsMaster.Current).Row["SCHE019"] = edtSCHE019.SelectedIndex;
                     // Builds the RecurrenceInfo XML by hand and stores it in SCHE021. Type is 0
                     // for daily, 1 for weekly, 2 for monthly and 3 for yearly. Range is 1 for a
                     // repeat count and 2 for an end date. The text must keep the attribute names
@@ -2103,11 +2104,11 @@ namespace WelreLix.ZalveVoApp
                     {
                         bool rowCompare;  //编辑比较值
                         // The row belongs to the series when AWOE700 equals the SCHE800 of the
-                        // pattern. rowCompare is false only for a row of that series on the same
-                        // date.
+                        // pattern. rowCompare is false only for a row of that series for the same
+                        // occurrence date (AWOE008).
                         if (row["AWOE700"].ToString() == apt.RecurrencePattern.CustomFields["SCHE800"].ToString())          
                         {
-                            rowCompare = DataLib.ObjectToDateTime(row["AWOE002"]).ToShortDateString() != DataLib.ObjectToDateTime(apt.Start).ToShortDateString();     //不比较
+                            rowCompare = DataLib.ObjectToDateTime(row["AWOE008"]).ToShortDateString() != DataLib.ObjectToDateTime(apt.Start).ToShortDateString();     //不比较
                         }
                         else
                         {
@@ -2116,10 +2117,9 @@ namespace WelreLix.ZalveVoApp
                         if (rowCompare == false)
                         {
                             row["AWOE700"] = sGuid;
-                            // This branch subtracts edtSCHE006 as minutes, while the branch below
-                            // subtracts it as days. Only the date part is stored, so a small value
-                            // usually leaves the date unchanged.
-                            row["AWOE002"] = apt.Start.AddMinutes(-DataLib.ObjectToInt(edtSCHE006.Text)).ToShortDateString();
+                            // The reminder is edtSCHE006 days before the occurrence, as in the
+                            // branch below.
+                            row["AWOE002"] = apt.Start.AddDays(-DataLib.ObjectToInt(edtSCHE006.Text)).ToShortDateString();
                             row["AWOE003"] = edtSCHE007.Text;
                             row["AWOE004"] = edtSCHE001.Text;          //给表格中主键为空的AWOE附上值
                             row["AWOE005"] = edtSCHE010.Text;
@@ -2134,7 +2134,7 @@ namespace WelreLix.ZalveVoApp
                     {
                         if (row["AWOE700"].ToString() == sGuid)
                         {
-                            row["AWOE002"] = apt.Start.ToShortDateString();            //更改值
+                            row["AWOE002"] = apt.Start.AddDays(-DataLib.ObjectToInt(edtSCHE006.Text)).ToShortDateString();            //更改值
                             row["AWOE003"] = edtSCHE007.Text;
                             row["AWOE004"] = edtSCHE001.Text;
                             row["AWOE005"] = edtSCHE010.Text;
@@ -2443,7 +2443,7 @@ namespace WelreLix.ZalveVoApp
             if (dr == DialogResult.OK)
             {
                 FILE002 = ofDialogFile.FileName.Substring(ofDialogFile.FileName.LastIndexOf("\\") + 1);    //文件的名子  
-                FILE003 = ofDialogFile.FileName.GetType().ToString();      //类型
+                FILE003 = System.IO.Path.GetExtension(ofDialogFile.FileName);      //类型
                 FILE005 = ofDialogFile.FileName;      //路径
                 bdsFiles.Position = bdsFiles.IndexOf(bdsFiles.AddNew());              //添加事件
             }
@@ -2537,6 +2537,9 @@ namespace WelreLix.ZalveVoApp
                     int repectTime = 0;
                     DateTime dtNext;
 
+                    // In count mode the count is of reminders: each week adds at least one, so
+                    // as many weeks are enough, and iCount stops them at the count.
+                    int iCount = 0;
                     if (rdRepeatNum.Checked)
                         repectTime = DataLib.ObjectToInt(edtPERI016.Value);
                     else
@@ -2579,9 +2582,12 @@ namespace WelreLix.ZalveVoApp
                                     break;
                                 }
                             }
+                            else if (iCount >= repectTime)
+                                break;
                             if (HasDateOfWeek(dtNext, ht))        //每周的几天 到达周几  返回条记录
                             {
-                                RecurrenceC_AWOKE(dtNext.ToShortDateString(), edtSCHE003.Text);
+                                RecurrenceC_AWOKE(dtNext.ToShortDateString(), edtSCHE007.Text);
+                                iCount++;
                                 dtNext = dtNext.Date.AddDays(1);
                             }
                             else
@@ -2612,8 +2618,8 @@ namespace WelreLix.ZalveVoApp
                         DateTime dtNext;
                         // If the chosen day number is still ahead in the start month, the first
                         // date is in that month. Otherwise the first date is in the next month.
-                        // The day is capped at the length of the start month. For example, 31 in
-                        // April becomes 30.
+                        // The day is capped at the length of the month it falls in. For example,
+                        // 31 in April becomes 30, and 31 from January 31 becomes February 28.
                         if (edtPERI014.Value.Day < DataLib.ObjectToInt(edtPERI006.Text))     //开始时间小于选择时间  月份不变
                         {
                             dtNext = DataLib.ObjectToDateTime(edtPERI014.Value.Year.ToString() + "-" + edtPERI014.Value.Month.ToString() + "-" + (DataLib.ObjectToInt(edtPERI006.Text) > DateTimeLib.DaysOfMonth(edtPERI014.Value) ? DateTimeLib.DaysOfMonth(edtPERI014.Value) : DataLib.ObjectToInt(edtPERI006.Text)));
@@ -2624,11 +2630,11 @@ namespace WelreLix.ZalveVoApp
                             // hand to build January of the next year.
                             if (edtPERI014.Value.Month == 12)       //月份为12的情况 月份为1
                             {
-                                dtNext = DataLib.ObjectToDateTime((edtPERI014.Value.Year + 1).ToString() + "-" + edtPERI014.Value.AddMonths(1).Month.ToString() + "-" + (DataLib.ObjectToInt(edtPERI006.Text) > DateTimeLib.DaysOfMonth(edtPERI014.Value) ? DateTimeLib.DaysOfMonth(edtPERI014.Value) : DataLib.ObjectToInt(edtPERI006.Text)));
+                                dtNext = DataLib.ObjectToDateTime((edtPERI014.Value.Year + 1).ToString() + "-" + edtPERI014.Value.AddMonths(1).Month.ToString() + "-" + (DataLib.ObjectToInt(edtPERI006.Text) > DateTimeLib.DaysOfMonth(edtPERI014.Value.AddMonths(1)) ? DateTimeLib.DaysOfMonth(edtPERI014.Value.AddMonths(1)) : DataLib.ObjectToInt(edtPERI006.Text)));
                             }
                             else
                             {       //月份+1
-                                dtNext = DataLib.ObjectToDateTime(edtPERI014.Value.Year.ToString() + "-" + edtPERI014.Value.AddMonths(1).Month.ToString() + "-" + (DataLib.ObjectToInt(edtPERI006.Text) > DateTimeLib.DaysOfMonth(edtPERI014.Value) ? DateTimeLib.DaysOfMonth(edtPERI014.Value) : DataLib.ObjectToInt(edtPERI006.Text)));
+                                dtNext = DataLib.ObjectToDateTime(edtPERI014.Value.Year.ToString() + "-" + edtPERI014.Value.AddMonths(1).Month.ToString() + "-" + (DataLib.ObjectToInt(edtPERI006.Text) > DateTimeLib.DaysOfMonth(edtPERI014.Value.AddMonths(1)) ? DateTimeLib.DaysOfMonth(edtPERI014.Value.AddMonths(1)) : DataLib.ObjectToInt(edtPERI006.Text)));
                             }
                         }
                         TimeSpan ts;
@@ -2642,10 +2648,11 @@ namespace WelreLix.ZalveVoApp
                                     break;
                                 }
                             }
-                            RecurrenceC_AWOKE(dtNext.ToShortDateString(), edtSCHE003.Text);
-                            // Each later date adds edtMonthNum months to the previous date. A date
-                            // capped to a short month stays on that smaller day from then on.
+                            RecurrenceC_AWOKE(dtNext.ToShortDateString(), edtSCHE007.Text);
+                            // Each later date adds edtMonthNum months to the previous date, and
+                            // the chosen day is put back where a short month had capped it.
                             dtNext = dtNext.Date.AddMonths(DataLib.ObjectToInt(edtMonthNum.Value));
+                            dtNext = dtNext.AddDays(Math.Min(DataLib.ObjectToInt(edtPERI006.Text), DateTimeLib.DaysOfMonth(dtNext)) - dtNext.Day);
                         }
                     }
                     else if (rdMWeek.Checked)
@@ -2678,7 +2685,11 @@ namespace WelreLix.ZalveVoApp
                                     break;
                                 }
                             }
-                            RecurrenceC_AWOKE(dtNext.ToShortDateString(), edtSCHE003.Text);
+                            // A date before the start is skipped, uncounted.
+                            if (dtNext.Date >= edtPERI014.Value.Date)
+                                RecurrenceC_AWOKE(dtNext.ToShortDateString(), edtSCHE007.Text);
+                            else
+                                i--;
                             // Moves the first-of-month forward by numericUpDown5 months, then
                             // looks up the weekday again, so each date is the n-th weekday of its
                             // own month.
@@ -2709,7 +2720,7 @@ namespace WelreLix.ZalveVoApp
                                     break;
                                 }
                             }
-                            RecurrenceC_AWOKE(dtNext.ToShortDateString(), edtSCHE003.Text);
+                            RecurrenceC_AWOKE(dtNext.ToShortDateString(), edtSCHE007.Text);
                             dtNext = DateTimeLib.MonthLastDate(dtNext.Date.AddMonths(1));
                         }
                     }
@@ -2726,9 +2737,9 @@ namespace WelreLix.ZalveVoApp
                             repectTime = (edtPERI017.Value - edtPERI014.Value).Days;
                         }
                         // Built from the start year, the month in comboBox5 and the day in
-                        // numericUpDown7. A day that does not exist in that month, such as April
-                        // 31, depends on how ObjectToDateTime handles text that cannot be parsed.
-                        DateTime dtNext = DataLib.ObjectToDateTime((edtPERI014.Value.Year.ToString() + "-" + (comboBox5.SelectedIndex + 1) + "-" + numericUpDown7.Value));
+                        // numericUpDown7, capped at the month's length: April 31 gives April 30.
+                        DateTime dtNext = DataLib.ObjectToDateTime((edtPERI014.Value.Year.ToString() + "-" + (comboBox5.SelectedIndex + 1) + "-1"));
+                        dtNext = dtNext.AddDays(Math.Min(DataLib.ObjectToInt(numericUpDown7.Value), DateTimeLib.DaysOfMonth(dtNext)) - 1);
                         TimeSpan ts;
                         ts = edtSCHE004.Value - edtSCHE002.Value;
                         for (int i = 0; i < repectTime; i++)
@@ -2740,7 +2751,11 @@ namespace WelreLix.ZalveVoApp
                                     break;
                                 }
                             }
-                            RecurrenceC_AWOKE(dtNext.ToShortDateString(), edtSCHE003.Text);
+                            // A date before the start is skipped, uncounted.
+                            if (dtNext.Date >= edtPERI014.Value.Date)
+                                RecurrenceC_AWOKE(dtNext.ToShortDateString(), edtSCHE007.Text);
+                            else
+                                i--;
                             dtNext = dtNext.Date.AddYears(1);
                         }
                     }
@@ -2771,7 +2786,11 @@ namespace WelreLix.ZalveVoApp
                                     break;
                                 }
                             }
-                            RecurrenceC_AWOKE(dtNext.ToShortDateString(), edtSCHE003.Text);
+                            // A date before the start is skipped, uncounted.
+                            if (dtNext.Date >= edtPERI014.Value.Date)
+                                RecurrenceC_AWOKE(dtNext.ToShortDateString(), edtSCHE007.Text);
+                            else
+                                i--;
                             tempDate = tempDate.Date.AddYears(1);
                             dtNext = DateTimeLib.GetDateByWeekTh(tempDate, comboBox4.SelectedIndex + 1, comboBox3.SelectedIndex + 1);
                         }
@@ -2797,7 +2816,7 @@ namespace WelreLix.ZalveVoApp
                                     break;
                                 }
                             }
-                            RecurrenceC_AWOKE(dtNext.ToShortDateString(), edtSCHE003.Text);
+                            RecurrenceC_AWOKE(dtNext.ToShortDateString(), edtSCHE007.Text);
                             dtNext = DateTimeLib.MonthLastDate(dtNext.Date.AddMonths(1));
                         }
                     }
@@ -2807,9 +2826,9 @@ namespace WelreLix.ZalveVoApp
         }
 
         /// <summary>
-        /// Copies the first reminder row found for MGuid and gives the copy the date dt and the
-        /// time time. If no reminder row exists yet for MGuid, nothing is added, so UpdateC_AWOKE
-        /// must run first to create the base row.
+        /// Copies the first reminder row found for MGuid and gives the copy the date dt, reminded
+        /// edtSCHE006 days before it, and the time time. If no reminder row exists yet for MGuid,
+        /// nothing is added, so UpdateC_AWOKE must run first to create the base row.
         /// </summary>
         private void RecurrenceC_AWOKE(string dt, string time)
         {
@@ -2821,7 +2840,7 @@ namespace WelreLix.ZalveVoApp
                 newRow["AWOE800"] = Guid.NewGuid();
                 newRow["AWOE700"] = MGuid;
                 newRow["AWOE001"] = editRow["AWOE001"];
-                newRow["AWOE002"] = dt;
+                newRow["AWOE002"] = DataLib.ObjectToDateTime(dt).AddDays(-DataLib.ObjectToInt(edtSCHE006.Text)).ToShortDateString();   //提前的天数
                 newRow["AWOE003"] = time;
                 newRow["AWOE004"] = editRow["AWOE004"];
                 newRow["AWOE005"] = editRow["AWOE005"];

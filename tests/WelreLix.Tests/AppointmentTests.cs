@@ -84,7 +84,8 @@ namespace WelreLix.Tests
         }
 
         /// <summary>
-        /// Ticks repeat on frmSchedule and sets a rule starting on Monday 2027-03-01.
+        /// Ticks repeat on frmSchedule and sets a rule starting on Monday 2027-03-01, or on the
+        /// day a rule names, reminded one day ahead at 08:00.
         /// </summary>
         static Action<Form> Repeat(string rule, int count)
         {
@@ -94,7 +95,13 @@ namespace WelreLix.Tests
                 Ui.Control<DateTimePicker>(f, "edtPERI014").Value = new DateTime(2027, 3, 1);
                 Ui.Control<RadioButton>(f, "rdRepeatNum").Checked = true;
                 Ui.Control<NumericUpDown>(f, "edtPERI016").Value = count;
-                switch (rule)
+                Ui.Control<ComboBox>(f, "edtSCHE006").Text = "1";
+                Ui.Control<ComboBox>(f, "edtSCHE007").Text = "08:00";
+                string[] start = rule.Split('@');
+                if (start.Length > 1)
+                    foreach (string picker in new[] { "edtPERI014", "edtSCHE002", "edtSCHE004" })
+                        Ui.Control<DateTimePicker>(f, picker).Value = DateTime.Parse(start[1]);
+                switch (start[0])
                 {
                     case "daily":
                         Ui.Control<RadioButton>(f, "rdDay").Checked = true;
@@ -107,15 +114,23 @@ namespace WelreLix.Tests
                         Ui.Control<CheckBox>(f, "edtWednesday").Checked = true;
                         break;
                     case "monthly":
+                    case "monthly31":
                         Ui.Control<RadioButton>(f, "rdMonth").Checked = true;
                         Ui.Control<RadioButton>(f, "rdMDay").Checked = true;
-                        Ui.Control<NumericUpDown>(f, "edtPERI006").Value = 15;
+                        Ui.Control<NumericUpDown>(f, "edtPERI006").Value = start[0] == "monthly" ? 15 : 31;
                         Ui.Control<NumericUpDown>(f, "edtMonthNum").Value = 1;
                         break;
+                    case "monthweek":
+                        Ui.Control<RadioButton>(f, "rdMonth").Checked = true;
+                        Ui.Control<RadioButton>(f, "rdMWeek").Checked = true;
+                        Ui.Control<ComboBox>(f, "comboBox1").SelectedIndex = 0;
+                        Ui.Control<ComboBox>(f, "comboBox2").SelectedIndex = 1;
+                        break;
                     case "yearly":
+                    case "yearlyJanuary":
                         Ui.Control<RadioButton>(f, "rdYear").Checked = true;
                         Ui.Control<RadioButton>(f, "rdYearDay").Checked = true;
-                        Ui.Control<ComboBox>(f, "comboBox5").SelectedIndex = 2;
+                        Ui.Control<ComboBox>(f, "comboBox5").SelectedIndex = start[0] == "yearly" ? 2 : 0;
                         Ui.Control<NumericUpDown>(f, "numericUpDown7").Value = 20;
                         break;
                 }
@@ -123,14 +138,18 @@ namespace WelreLix.Tests
         }
 
         /// <summary>
-        /// The series' reminders are the start day's (from UpdateC_AWOKE) and Recurrence()'s,
-        /// which counts weeks for a weekly series; the calendar shows the occurrences.
+        /// The series' reminders, by the day each reminds of, are the start day's (from
+        /// UpdateC_AWOKE) and one per occurrence from Recurrence(), none before the start; each
+        /// reminds a day ahead at 08:00. The calendar shows the occurrences.
         /// </summary>
         [Theory]
         [InlineData("daily", "Type = \"0\"", "03-01 03-03 03-05", "03-01 03-03 03-05")]
-        [InlineData("weekly", "Type = \"1\"", "03-01 03-01 03-03 03-08 03-10 03-15 03-17", "03-01 03-03 03-08")]
+        [InlineData("weekly", "Type = \"1\"", "03-01 03-01 03-03 03-08", "03-01 03-03 03-08")]
         [InlineData("monthly", "Type = \"2\"", "03-01 03-15 04-15 05-15", "03-15")]
+        [InlineData("monthly31@2027-01-31", "Type = \"2\"", "01-31 02-28 03-31 04-30", "03-31")]
+        [InlineData("monthweek@2027-03-10", "Type = \"2\"", "03-10 04-05 05-03 06-07", "")]
         [InlineData("yearly", "Type = \"3\"", "03-01 03-20 2028-03-20 2029-03-20", "03-20")]
+        [InlineData("yearlyJanuary", "Type = \"3\"", "03-01 2028-01-20 2029-01-20 2030-01-20", "")]
         public void RecurringAppointmentIsAPatternRowWithItsReminders(string rule, string type, string reminderDays, string shownInMarch)
         {
             Open(new DateTime(2027, 3, 1));
@@ -140,14 +159,16 @@ namespace WelreLix.Tests
             Assert.Equal(1, pattern["SCHE011"]);
             Assert.Contains(type, pattern["SCHE021"].ToString());
             Assert.Equal(pattern["SCHE022"].ToString(), RecurrenceIdOf(pattern));
-            string[] reminders = Ui.Stored("c_awoke").Select("AWOE700='" + pattern["SCHE800"] + "'")
-                .Select(r => DateTime.Parse(r["AWOE002"].ToString())).OrderBy(d => d)
+            DataRow[] rows = Ui.Stored("c_awoke").Select("AWOE700='" + pattern["SCHE800"] + "'");
+            string[] reminders = rows.Select(r => DateTime.Parse(r["AWOE008"].ToString())).OrderBy(d => d)
                 .Select(d => d.Year == 2027 ? d.ToString("MM-dd") : d.ToString("yyyy-MM-dd")).ToArray();
             Assert.Equal(reminderDays.Split(' '), reminders);
+            Assert.All(rows, r => Assert.Equal(DateTime.Parse(r["AWOE008"].ToString()).AddDays(-1), DateTime.Parse(r["AWOE002"].ToString())));
+            Assert.All(rows, r => Assert.Equal("08:00", r["AWOE003"]));
 
             Ui.Call(form, "btnViewChange_Click", Ui.Get<ToolStripButton>(form, "btnMonthView"), EventArgs.Empty);
             Scheduler.GoToDate(new DateTime(2027, 3, 15));
-            Assert.Equal(shownInMarch.Split(' '), Shown().Select(s => s.Substring(0, 5)).Where(d => d.StartsWith("03")).ToArray());
+            Assert.Equal(shownInMarch.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries), Shown().Select(s => s.Substring(0, 5)).Where(d => d.StartsWith("03")).ToArray());
         }
 
         static string RecurrenceIdOf(DataRow pattern)
@@ -170,6 +191,10 @@ namespace WelreLix.Tests
             Ui.Store("s_scher",
                 Appointment("会议", "2027-03-10 09:00", "2027-03-10 10:00"),
                 Appointment("例会", "2027-03-01 08:30", "2027-03-01 09:00", 1, Series(id, "Start = \"2027-03-01 08:30:00\" Type = \"0\" Periodicity = \"1\" Range = \"1\" OccurrenceCount = \"4\""), id));
+            object seriesKey = Ui.Stored("s_scher").Select("SCHE011=1")[0]["SCHE800"];
+            // The series' reminder of its 03-02 occurrence, a day ahead.
+            Ui.Store("c_awoke", new object[] { "AWOE800", Guid.NewGuid().ToString(), "AWOE700", seriesKey, "AWOE001", 0,
+                "AWOE002", new DateTime(2027, 3, 1).ToShortDateString(), "AWOE008", new DateTime(2027, 3, 2).ToShortDateString() });
             Open(March10);
             Ui.Call(form, "btnViewChange_Click", Ui.Get<ToolStripButton>(form, "btnMonthView"), EventArgs.Empty);
 
@@ -186,9 +211,14 @@ namespace WelreLix.Tests
                 Ui.Control<TextBox>(f, "edtSCHE001").Text = "例会改期";
                 Ui.Control<ComboBox>(f, "edtSCHE003").Text = "15:00";
                 Ui.Control<ComboBox>(f, "edtSCHE005").Text = "16:00";
+                Ui.Control<ComboBox>(f, "edtSCHE006").Text = "1";
                 Save(f);
             });
             DataRow changed = Ui.Stored("s_scher").Select("SCHE011=3")[0];
+            // The changed occurrence takes over its day's reminder, still a day ahead.
+            DataRow reminder = Ui.Stored("c_awoke").Rows[0];
+            Assert.Equal(changed["SCHE800"].ToString(), reminder["AWOE700"].ToString());
+            Assert.Equal(new DateTime(2027, 3, 1), DateTime.Parse(reminder["AWOE002"].ToString()));
             Assert.Equal(3, Ui.Stored("s_scher").Rows.Count);
             Assert.Single(Ui.Stored("s_scher").Select("SCHE001='项目会议' and SCHE011=0"));
             Assert.Equal("例会改期", changed["SCHE001"]);
@@ -206,6 +236,19 @@ namespace WelreLix.Tests
             Assert.Equal("周例会", pattern["SCHE001"]);
             Assert.Equal(id, RecurrenceIdOf(pattern));
             Assert.Equal(new[] { "03-01 周例会", "03-02 周例会", "03-03 周例会", "03-04 周例会" }, Shown().Where(s => s.Contains("例会")).ToArray());
+
+            // The series with its repeat switched off and its times changed is one appointment at those times.
+            Ui.Modal(() => DoubleClick("周例会", new DateTime(2027, 3, 3)), Ui.Answer("Yes"), f =>
+            {
+                Ui.Control<CheckBox>(f, "edtSCHE017").Checked = false;
+                Ui.Control<ComboBox>(f, "edtSCHE003").Text = "10:00";
+                Ui.Control<ComboBox>(f, "edtSCHE005").Text = "11:00";
+                Save(f);
+            });
+            DataRow single = Ui.Stored("s_scher").Select("SCHE800='" + pattern["SCHE800"] + "'")[0];
+            Assert.Equal(0, single["SCHE011"]);
+            Assert.Equal(new DateTime(2027, 3, 1, 10, 0, 0), DateTime.Parse(single["SCHE002"].ToString()));
+            Assert.Equal("10:00", single["SCHE003"]);
         }
 
         static string[] Files(Form f)

@@ -223,13 +223,14 @@ namespace WelreLix.Tests
         }
 
         /// <summary>
-        /// A contact reminder (J7) on 月最后一天, from the monthly or the yearly panel: shown on
-        /// each month's last day, and its option checked again when the reminder reopens.
+        /// A contact reminder (J7) on 月最后一天, from the monthly panel on each month's last day,
+        /// from the yearly one on the start month's each year; its option checked again when the
+        /// reminder reopens.
         /// </summary>
         [Theory]
-        [InlineData("rdMonth", "rdMLastDay")]
-        [InlineData("rdYear", "rdYearLastDay")]
-        public void ContactReminderOnTheMonthsLastDay(string panel, string option)
+        [InlineData("rdMonth", "rdMLastDay", "2027-03-31 2027-04-30 2027-05-31", "03-31 04-30")]
+        [InlineData("rdYear", "rdYearLastDay", "2027-03-31 2028-03-31 2029-03-31", "03-31")]
+        public void ContactReminderOnTheMonthsLastDay(string panel, string option, string reminders, string shown)
         {
             DataSet scher = Ui.Stored("s_scher").DataSet, awoke = Ui.Stored("c_awoke").DataSet;
             string contact = Guid.NewGuid().ToString();
@@ -248,12 +249,12 @@ namespace WelreLix.Tests
             Ui.Get<RadioButton>(remind, panel).Checked = true;
             Ui.Get<RadioButton>(remind, option).Checked = true;
             Ui.Click(remind, "btnEnter_Click");
-            Assert.Equal(new[] { "03-31", "04-30", "05-31" }, awoke.Tables[0].Rows.Cast<DataRow>().Select(r => DateTime.Parse(r["AWOE002"].ToString()).ToString("MM-dd")).ToArray());
+            Assert.Equal(reminders.Split(' '), awoke.Tables[0].Rows.Cast<DataRow>().Select(r => DateTime.Parse(r["AWOE002"].ToString()).ToString("yyyy-MM-dd")).ToArray());
 
             ServiceProvider.GetSysDataService().SaveXmlData(scher, GlobalVar.AppInfo.XmlUserDataPath + "S_SCHER.XML");
             Open(new DateTime(2027, 4, 15));
             Ui.Call(form, "btnViewChange_Click", Ui.Get<ToolStripButton>(form, "btnMonthView"), EventArgs.Empty);
-            Assert.Equal(new[] { "03-31 请联系:张三", "04-30 请联系:张三" }, Shown());
+            Assert.Equal(shown.Split(' ').Select(d => d + " 请联系:张三"), Shown());
 
             remind = open();
             Assert.True(Ui.Get<RadioButton>(remind, panel).Checked);

@@ -398,7 +398,7 @@ namespace WelreLix.Tests
         static void SetRepeat(Form remind, string repeat)
         {
             Ui.Get<CheckBox>(remind, "edtSCHE017").Checked = true;
-            Ui.Get<DateTimePicker>(remind, "edtPERI014").Value = March1;
+            Ui.Get<DateTimePicker>(remind, "edtPERI014").Value = repeat.StartsWith("monthend") ? new DateTime(2027, 1, 31) : March1;
             bool byCount = repeat.EndsWith("count");
             Ui.Get<RadioButton>(remind, byCount ? "rdRepeatNum" : "rdRepeatDate").Checked = true;
             Ui.Get<NumericUpDown>(remind, "edtPERI016").Value = 3;
@@ -412,15 +412,22 @@ namespace WelreLix.Tests
                     Ui.Get<DateTimePicker>(remind, "edtPERI017").Value = new DateTime(2027, 3, 3, 11, 59, 59);
                     break;
                 case "weekly":
+                case "weekly2":
                     Ui.Get<RadioButton>(remind, "rdWeek").Checked = true;
+                    Ui.Get<NumericUpDown>(remind, "edtWeekNum").Value = repeat.StartsWith("weekly2") ? 2 : 1;
                     Ui.Get<CheckBox>(remind, "edtMonday").Checked = true;
                     Ui.Get<CheckBox>(remind, "edtWednesday").Checked = true;
                     Ui.Get<DateTimePicker>(remind, "edtPERI017").Value = new DateTime(2027, 3, 9);
                     break;
+                case "weeknoday":
+                    Ui.Get<RadioButton>(remind, "rdWeek").Checked = true;
+                    Ui.Get<CheckBox>(remind, "edtMonday").Checked = false;
+                    break;
                 case "monthday":
+                case "monthend":
                     Ui.Get<RadioButton>(remind, "rdMonth").Checked = true;
                     Ui.Get<RadioButton>(remind, "rdMDay").Checked = true;
-                    Ui.Get<NumericUpDown>(remind, "edtPERI006").Value = 15;
+                    Ui.Get<NumericUpDown>(remind, "edtPERI006").Value = repeat.StartsWith("monthend") ? 31 : 15;
                     Ui.Get<NumericUpDown>(remind, "edtMonthNum").Value = 1;
                     Ui.Get<DateTimePicker>(remind, "edtPERI017").Value = new DateTime(2027, 5, 1);
                     break;
@@ -446,8 +453,11 @@ namespace WelreLix.Tests
         [InlineData("daily-end", "2027-03-01 2027-03-02 2027-03-03")]
         [InlineData("weekly-count", "2027-03-01 2027-03-03 2027-03-08")]
         [InlineData("weekly-end", "2027-03-01 2027-03-03 2027-03-08")]
+        [InlineData("weekly2-count", "2027-03-01 2027-03-03 2027-03-15")]
+        [InlineData("weeknoday-count", "2027-03-01 2027-03-08 2027-03-15")]
         [InlineData("monthday-count", "2027-03-15 2027-04-15 2027-05-15")]
         [InlineData("monthday-end", "2027-03-15 2027-04-15")]
+        [InlineData("monthend-count", "2027-02-28 2027-03-31 2027-04-30")]
         [InlineData("monthweek-count", "2027-04-05 2027-05-03 2027-06-07")]
         [InlineData("yearday-end", "2027-06-10 2028-06-10")]
         public void ReminderDatesForEachRepeat(string repeat, string expected)
