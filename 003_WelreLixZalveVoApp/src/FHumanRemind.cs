@@ -314,8 +314,7 @@ namespace WelreLix.ZalveVoApp
                             // Later dates step by edtMonthNum months, which ranges from 1 to 12.
                             // AddMonths clamps to the end of a shorter month, so the chosen day is
                             // put back where the month has it.
-                            beginTime = beginTime.Date.AddMonths(edtMonthNum.Value.ObjectToInt());
-                            beginTime = beginTime.AddDays(Math.Min(edtPERI006.Value.ObjectToInt(), beginTime.DaysOfMonth()) - beginTime.Day);
+                            beginTime = beginTime.Date.AddMonths(edtMonthNum.Value.ObjectToInt()).DayOfMonth(edtPERI006.Value.ObjectToInt());
                         }
                     }
                     else if (rdMWeek.Checked)
@@ -423,8 +422,7 @@ namespace WelreLix.ZalveVoApp
                         // Yearly fixed date. The month comes from comboBox5 (index + 1) and the
                         // day from numericUpDown7 (1 to 31), in the start year, capped at the
                         // month's length: day 30 in February gives February 28.
-                        beginTime = (edtPERI014.Value.Year + "-" + (comboBox5.SelectedIndex + 1) + "-1").ObjectToDateTime();
-                        beginTime = beginTime.AddDays(Math.Min(numericUpDown7.Value.ObjectToInt(), beginTime.DaysOfMonth()) - 1);
+                        beginTime = (edtPERI014.Value.Year + "-" + (comboBox5.SelectedIndex + 1) + "-1").ObjectToDateTime().DayOfMonth(numericUpDown7.Value.ObjectToInt());
                         for (int i = 0; i < maxRecurrence; i++)
                         {
                             //如果类型为结束日期

@@ -704,8 +704,6 @@ namespace WelreLix.ZalveVoApp
         /// </summary>
         private void schedulerStorage1_AppointmentDeleting(object sender, PersistentObjectCancelEventArgs e)
         {
-            AppointmentBaseCollection selAppts = schedulerControl1.SelectedAppointments;
-        
             //不是循环 
             DialogResult dr = ShowMsg(MsgType.YesNo, " 您确定要删除所选择的日程？");
             if (dr == DialogResult.Yes) DeleteRecurring((Appointment)e.Object, false, false);

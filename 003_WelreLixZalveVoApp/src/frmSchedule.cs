@@ -2651,8 +2651,7 @@ namespace WelreLix.ZalveVoApp
                             RecurrenceC_AWOKE(dtNext.ToShortDateString(), edtSCHE007.Text);
                             // Each later date adds edtMonthNum months to the previous date, and
                             // the chosen day is put back where a short month had capped it.
-                            dtNext = dtNext.Date.AddMonths(DataLib.ObjectToInt(edtMonthNum.Value));
-                            dtNext = dtNext.AddDays(Math.Min(DataLib.ObjectToInt(edtPERI006.Text), DateTimeLib.DaysOfMonth(dtNext)) - dtNext.Day);
+                            dtNext = DateTimeLib.DayOfMonth(dtNext.Date.AddMonths(DataLib.ObjectToInt(edtMonthNum.Value)), DataLib.ObjectToInt(edtPERI006.Text));
                         }
                     }
                     else if (rdMWeek.Checked)
@@ -2738,8 +2737,7 @@ namespace WelreLix.ZalveVoApp
                         }
                         // Built from the start year, the month in comboBox5 and the day in
                         // numericUpDown7, capped at the month's length: April 31 gives April 30.
-                        DateTime dtNext = DataLib.ObjectToDateTime((edtPERI014.Value.Year.ToString() + "-" + (comboBox5.SelectedIndex + 1) + "-1"));
-                        dtNext = dtNext.AddDays(Math.Min(DataLib.ObjectToInt(numericUpDown7.Value), DateTimeLib.DaysOfMonth(dtNext)) - 1);
+                        DateTime dtNext = DateTimeLib.DayOfMonth(DataLib.ObjectToDateTime((edtPERI014.Value.Year.ToString() + "-" + (comboBox5.SelectedIndex + 1) + "-1")), DataLib.ObjectToInt(numericUpDown7.Value));
                         TimeSpan ts;
                         ts = edtSCHE004.Value - edtSCHE002.Value;
                         for (int i = 0; i < repectTime; i++)

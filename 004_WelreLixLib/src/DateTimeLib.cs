@@ -32,6 +32,14 @@ namespace WelreLix.Lib.CommonLib
         }
 
         /// <summary>
+        /// 該月第iDay天; a day past the month's length gives its last day.
+        /// </summary>
+        public static DateTime DayOfMonth(this DateTime dt, int iDay)
+        {
+            return new DateTime(dt.Year, dt.Month, Math.Min(iDay, DaysOfMonth(dt)));
+        }
+
+        /// <summary>
         /// 該月第iWeek個星期iDay的日期. iWeek 1-4, 5 = the last; iDay 1 = Sunday .. 7 = Saturday.
         /// </summary>
         public static DateTime GetDateByWeekTh(this DateTime dt, int iWeek, int iDay)
