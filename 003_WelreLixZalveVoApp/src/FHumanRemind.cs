@@ -243,9 +243,9 @@ namespace WelreLix.ZalveVoApp
                                 if (Convert.ToInt32(WeekDate) <= Convert.ToInt32(breakDate.Substring(k, 1)) && j == 0)
                                 {
                                     beginTime = edtPERI014.Value.Date.AddDays(Convert.ToInt32(breakDate.Substring(k, 1)) - Convert.ToInt32(WeekDate));
-                                    if (beginTime == edtPERI017.Value.Date) break;
                                     if (beginTime <= edtPERI017.Value.Date && SunTime <= edtPERI017.Value.Date)
                                         RecurrenceC_AWOKE(beginTime.ToShortDateString(), edtSCHE003.Text);
+                                    if (beginTime == edtPERI017.Value.Date) break;
                                 }
                                 else if (j != 0)
                                 {
@@ -780,7 +780,7 @@ namespace WelreLix.ZalveVoApp
                 if (dr.Length != 0)
                 {
                     dr[0]["SCHE002"] = edtPERI014.Text;
-                    dr[0]["SCHE004"] = edtPERI017.Text;
+                    dr[0]["SCHE004"] = edtPERI014.Text;
                     dr[0]["SCHE003"] = edtSCHE003.Text;
                     dr[0]["SCHE007"] = edtSCHE003.Text;
                     dr[0]["SCHE017"] = edtSCHE017.Checked;
@@ -804,7 +804,7 @@ namespace WelreLix.ZalveVoApp
                     drNew["SCHE001"] = textBox1.Text;
                     drNew["SCHE002"] = edtPERI014.Text;
                     drNew["SCHE003"] = edtSCHE003.Text;
-                    drNew["SCHE004"] = edtPERI017.Text;
+                    drNew["SCHE004"] = edtPERI014.Text;
                     drNew["SCHE007"] = edtSCHE003.Text;
                     drNew["SCHE008"] = 0;
                     drNew["SCHE011"] = 1;

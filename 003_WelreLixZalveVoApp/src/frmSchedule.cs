@@ -1775,7 +1775,7 @@ namespace WelreLix.ZalveVoApp
                 if (!edtSCHE008.Checked)
                 {
                     base.ShowMsg("时间格式不对，请重新输入");
-                    edtSCHE007.Focus();
+                    edtSCHE005.Focus();
                     UtilLib.Abort();
                 }
             }
@@ -2968,6 +2968,8 @@ namespace WelreLix.ZalveVoApp
 
         private void frmSchedule_FormClosing(object sender, FormClosingEventArgs e)          //截止日期得处理
         {
+            ((DataSet)this.bdsMaster.DataSource).Tables["s_scher"].TableNewRow -= new DataTableNewRowEventHandler(s_scherTable_New_Row);
+            ((DataSet)bdsFiles.DataSource).Tables["c_files"].TableNewRow -= new DataTableNewRowEventHandler(c_files_TableNewRow);
             if (this.MyMasterState != SysLib.MasterState.Browse)
             {
                 bdsMaster.CancelEdit();
@@ -2997,14 +2999,14 @@ namespace WelreLix.ZalveVoApp
             edtSCHE005.Visible = !edtSCHE008.Checked;
             // Switching off all-day for a new one-day appointment proposes a half-hour slot
             // starting from the current time. For example, 9:40 gives 9:30 to 10:00. After :30 the
-            // end hour adds 1, so 23:45 gives an end of "24:00".
+            // end hour adds 1, so 23:45 gives an end of "0:00" on the end day.
             if (edtSCHE008.Checked == false && base.MasterState == Lib.SystemLib.SysLib.MasterState.Append && apt.Duration.Days == 1)
             {
                 string[] sTime = System.DateTime.Now.ToShortTimeString().Split(new char[] { ':' });
                 if (DataLib.ObjectToInt(sTime[1]) > 30)
                 {
                     edtSCHE003.Text = sTime[0].ToString() + ":30";
-                    edtSCHE005.Text = (DataLib.ObjectToInt(sTime[0]) + 1).ToString() + ":00";
+                    edtSCHE005.Text = ((DataLib.ObjectToInt(sTime[0]) + 1) % 24).ToString() + ":00";
                 }
                 else
                 {

@@ -472,6 +472,8 @@ namespace WelreLix.Tests
             string[] dates = awoke.Tables[0].Rows.Cast<DataRow>().Select(r => DateTime.Parse(r["AWOE002"].ToString()).ToString("yyyy-MM-dd")).ToArray();
             Assert.Equal(expected.Split(' '), dates);
             Assert.Equal(1, scher.Tables[0].Rows[0]["SCHE011"]);
+            // Each occurrence is on its day: the appointment ends on its start day, not the range's end.
+            Assert.Equal(scher.Tables[0].Rows[0]["SCHE002"], scher.Tables[0].Rows[0]["SCHE004"]);
         }
     }
 }
