@@ -293,8 +293,8 @@ namespace WelreLix.ZalveVoApp
                             // wraps to 1 while the Year taken from the start date would not
                             // change.
                             if (edtPERI014.Value.Month == 12)
-                                beginTime = ((edtPERI014.Value.Year + 1) + "-" + (edtPERI014.Value.AddMonths(1).Month) + "-" + (edtPERI006.Text.ObjectToInt() > edtPERI014.Value.AddMonths(1).DaysOfMonth() ? edtPERI014.Value.AddMonths(1).DaysOfMonth().ToString() : edtPERI006.Text)).ObjectToDateTime();
-                            else { beginTime = (edtPERI014.Value.Year + "-" + (edtPERI014.Value.AddMonths(1).Month) + "-" + (edtPERI006.Text.ObjectToInt() > edtPERI014.Value.AddMonths(1).DaysOfMonth() ? edtPERI014.Value.AddMonths(1).DaysOfMonth().ToString() : edtPERI006.Text)).ObjectToDateTime(); }
+                                beginTime = ((edtPERI014.Value.Year + 1) + "-" + (edtPERI014.Value.AddMonths(1).Month) + "-1").ObjectToDateTime().DayOfMonth(edtPERI006.Text.ObjectToInt());
+                            else { beginTime = (edtPERI014.Value.Year + "-" + (edtPERI014.Value.AddMonths(1).Month) + "-1").ObjectToDateTime().DayOfMonth(edtPERI006.Text.ObjectToInt()); }
                         }
 
                         for (int i = 0; i < maxRecurrence; i++)

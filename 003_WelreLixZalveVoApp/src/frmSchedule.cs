@@ -2630,11 +2630,11 @@ namespace WelreLix.ZalveVoApp
                             // hand to build January of the next year.
                             if (edtPERI014.Value.Month == 12)       //月份为12的情况 月份为1
                             {
-                                dtNext = DataLib.ObjectToDateTime((edtPERI014.Value.Year + 1).ToString() + "-" + edtPERI014.Value.AddMonths(1).Month.ToString() + "-" + (DataLib.ObjectToInt(edtPERI006.Text) > DateTimeLib.DaysOfMonth(edtPERI014.Value.AddMonths(1)) ? DateTimeLib.DaysOfMonth(edtPERI014.Value.AddMonths(1)) : DataLib.ObjectToInt(edtPERI006.Text)));
+                                dtNext = DateTimeLib.DayOfMonth(DataLib.ObjectToDateTime((edtPERI014.Value.Year + 1).ToString() + "-" + edtPERI014.Value.AddMonths(1).Month.ToString() + "-1"), DataLib.ObjectToInt(edtPERI006.Text));
                             }
                             else
                             {       //月份+1
-                                dtNext = DataLib.ObjectToDateTime(edtPERI014.Value.Year.ToString() + "-" + edtPERI014.Value.AddMonths(1).Month.ToString() + "-" + (DataLib.ObjectToInt(edtPERI006.Text) > DateTimeLib.DaysOfMonth(edtPERI014.Value.AddMonths(1)) ? DateTimeLib.DaysOfMonth(edtPERI014.Value.AddMonths(1)) : DataLib.ObjectToInt(edtPERI006.Text)));
+                                dtNext = DateTimeLib.DayOfMonth(DataLib.ObjectToDateTime(edtPERI014.Value.Year.ToString() + "-" + edtPERI014.Value.AddMonths(1).Month.ToString() + "-1"), DataLib.ObjectToInt(edtPERI006.Text));
                             }
                         }
                         TimeSpan ts;
