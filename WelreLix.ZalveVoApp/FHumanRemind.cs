@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -577,7 +578,7 @@ namespace WelreLix.ZalveVoApp
         /// <param name="dt">时间</param>
         /// <param name="ht">周几</param>
         /// <returns>true 时间对应的周几存在</returns>
-        private bool HasDateOfWeek(DateTime dt, DALVEVIOHashtable ht)
+        private bool HasDateOfWeek(DateTime dt, Hashtable ht)
         {
             // The keys are English day names, the same strings set as the weekday check boxes' Tag
             // values. Any other key never matches.

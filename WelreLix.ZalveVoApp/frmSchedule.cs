@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -2554,7 +2555,7 @@ namespace WelreLix.ZalveVoApp
                     ts = edtSCHE004.Value - edtSCHE002.Value;
                     // The keys must match the DayOfWeek names checked in HasDateOfWeek. The
                     // numbers stored as values are never read.
-                    DALVEVIOHashtable ht = new DALVEVIOHashtable();//选择每周几进行重复，全部循环，满足每周几进行添加，且在结束时间结束
+                    Hashtable ht = new Hashtable();//选择每周几进行重复，全部循环，满足每周几进行添加，且在结束时间结束
                     if (edtMonday.Checked) ht.Add("Monday", 1);
                     if (edtTuesday.Checked) ht.Add("Tuesday", 2);
                     if (edtWednesday.Checked) ht.Add("Wednesday", 3);
@@ -2850,7 +2851,7 @@ namespace WelreLix.ZalveVoApp
             }
         }
 
-        private bool HasDateOfWeek(DateTime dt, DALVEVIOHashtable ht)      //每周的几天 到达周几  返回条记录
+        private bool HasDateOfWeek(DateTime dt, Hashtable ht)      //每周的几天 到达周几  返回条记录
         {
             switch (dt.DayOfWeek)
             {

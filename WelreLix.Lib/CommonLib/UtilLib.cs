@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 
 namespace WelreLix.Lib.CommonLib
 {
@@ -12,12 +11,5 @@ namespace WelreLix.Lib.CommonLib
         {
             throw new OperationCanceledException();
         }
-    }
-
-    /// <summary>
-    /// 以字串為鍵的雜湊表
-    /// </summary>
-    public class DALVEVIOHashtable : Hashtable
-    {
     }
 }
