@@ -9,7 +9,7 @@ using Xunit;
 namespace WelreLix.Tests
 {
     /// <summary>
-    /// Appointments (J9-J13): frmSchedule as frmCalendar opens it.
+    /// Appointments: frmSchedule as frmCalendar opens it.
     /// </summary>
     public class AppointmentTests : CalendarForm
     {

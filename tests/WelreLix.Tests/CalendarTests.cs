@@ -106,7 +106,7 @@ namespace WelreLix.Tests
     }
 
     /// <summary>
-    /// The calendar (J8, J14, J15) and the recurrence it shows.
+    /// The calendar and the recurrence it shows.
     /// </summary>
     public class CalendarTests : CalendarForm
     {
@@ -223,7 +223,7 @@ namespace WelreLix.Tests
         }
 
         /// <summary>
-        /// A contact reminder (J7) on 月最后一天, from the monthly panel on each month's last day,
+        /// A contact reminder on 月最后一天, from the monthly panel on each month's last day,
         /// from the yearly one on the start month's each year; its option checked again when the
         /// reminder reopens.
         /// </summary>

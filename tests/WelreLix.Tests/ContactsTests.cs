@@ -8,7 +8,7 @@ using Xunit;
 namespace WelreLix.Tests
 {
     /// <summary>
-    /// The contacts book (J1-J7), through frmHuman as the main window opens it.
+    /// The contacts book, through frmHuman as the main window opens it.
     /// </summary>
     public class ContactsTests : IDisposable
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace WelreLix.Tests
 {
     /// <summary>
-    /// J17: SQL access on the MariaDB that .ci/run starts, through the connection-string setting.
+    /// SQL access on the MariaDB that .ci/run starts, through the connection-string setting.
     /// </summary>
     public class DataServiceSqlTests : IDisposable
     {

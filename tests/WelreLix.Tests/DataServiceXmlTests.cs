@@ -8,7 +8,7 @@ using Xunit;
 namespace WelreLix.Tests
 {
     /// <summary>
-    /// J16 (encrypted XML store) and J18 (the service the program hands out).
+    /// The encrypted XML store and the service the program hands out.
     /// </summary>
     public class DataServiceXmlTests : IClassFixture<TestEnv>
     {

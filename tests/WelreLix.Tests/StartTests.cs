@@ -7,7 +7,7 @@ using Xunit;
 namespace WelreLix.Tests
 {
     /// <summary>
-    /// J0: the main window's two buttons open the contacts book and the calendar.
+    /// The main window's two buttons open the contacts book and the calendar.
     /// </summary>
     public class StartTests : IDisposable
     {
