@@ -15,12 +15,9 @@ namespace WelreLix.DAL
         /// <returns></returns>
         public object GetDataService() 
         {
-            object oDataService = null;
             // Each call hands back a new DataService, typed as object, so callers must cast it to
             // the interface they need.
-            oDataService = new DAL.DataService();
-            
-            return oDataService;
+            return new DataService();
         }
     }
 }

@@ -247,7 +247,7 @@ namespace WelreLix.DAL
         /// <returns>Datatable</returns>
         public DataTable GetTableSchema(string ATableName)
         {
-            DataTable oSchemaTable = new DataTable();  
+            DataTable oSchemaTable;
 
             using (MySqlConnection Conn = GetConnection())
             {
@@ -358,7 +358,7 @@ namespace WelreLix.DAL
             {
                 // The data file is decrypted into a stream with the application secret key.
                 // ReadXml then uses any schema embedded in the content.
-                stream = EncDec.DecryptFile(xmlDataPath, WelreLix.Lib.SystemLib.GlobalVar.AppInfo.sSecretKey);
+                stream = EncDec.DecryptFile(xmlDataPath, GlobalVar.AppInfo.sSecretKey);
 
                 ds.ReadXml(stream);
 

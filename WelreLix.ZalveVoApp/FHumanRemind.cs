@@ -651,7 +651,7 @@ namespace WelreLix.ZalveVoApp
         /// </summary>
         private int GetWeekDayInt(int i)
         {
-            return Math.Pow(2, i - 0).ObjectToInt();
+            return Math.Pow(2, i).ObjectToInt();
         }
 
         /// <summary>
@@ -662,7 +662,7 @@ namespace WelreLix.ZalveVoApp
         private string GetWeekDayStr()
         {
 
-            int i = 0; string s = "";
+            int i = 0;
             if (edtSunday.Checked) i = 1;
             if (edtMonday.Checked) i += 2;
             if (edtTuesday.Checked) i += 4;

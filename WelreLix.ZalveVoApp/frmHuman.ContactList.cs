@@ -33,7 +33,7 @@ namespace WelreLix.ZalveVoApp
                 // The length check comes before Substring so that node texts shorter than three
                 // characters do not throw. Any text beginning with 未填写 selects the rows with no
                 // unit.
-                if (ob.ToString().Length >= 3 && ob.ToString().Substring(0, 3).ToString() == "未填写")
+                if (ob.ToString().Length >= 3 && ob.ToString().Substring(0, 3) == "未填写")
                 {
                     drs = MasterXmlDataSet.Tables["H_INFOS"].Select();
                     foreach (DataRow temp in drs)
@@ -114,7 +114,7 @@ namespace WelreLix.ZalveVoApp
             else if (strSort == "Job")
             {
                 // Same rule as the unit branch, applied to the INFO006 column.
-                if (ob.ToString().Length >= 3 && ob.ToString().Substring(0, 3).ToString() == "未填写")
+                if (ob.ToString().Length >= 3 && ob.ToString().Substring(0, 3) == "未填写")
                 {
                     drs = MasterXmlDataSet.Tables["H_INFOS"].Select();
                     foreach (DataRow temp in drs)
@@ -347,7 +347,7 @@ namespace WelreLix.ZalveVoApp
                 // Only the first three characters of the node text choose the bucket. This branch
                 // has no length check, so the text must be at least three characters or Substring
                 // throws.
-                string s = ob.ToString().Substring(0, 3).ToString();
+                string s = ob.ToString().Substring(0, 3);
                 if (s == "最近联")
                 {
                     DataRow[] temp1 = dsLinks.Tables["H_LINKS"].Select();
@@ -552,7 +552,7 @@ namespace WelreLix.ZalveVoApp
             else if (strSort == "Location")
             {
                 // Same rule as the unit branch, applied to the INFO019 column.
-                if (ob.ToString().Length >= 3 && ob.ToString().Substring(0, 3).ToString() == "未填写")
+                if (ob.ToString().Length >= 3 && ob.ToString().Substring(0, 3) == "未填写")
                 {
                     drs = MasterXmlDataSet.Tables["H_INFOS"].Select();
                     foreach (DataRow temp in drs)
