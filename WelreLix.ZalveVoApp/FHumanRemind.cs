@@ -30,7 +30,7 @@ namespace WelreLix.ZalveVoApp
         private Guid masterGuid;
         private string sGuid;
         private string MGuid = null;
-        private string Guid22;
+        private string recurrenceId;
         private string State;
         #endregion
         #region 传过来的数据
@@ -91,7 +91,7 @@ namespace WelreLix.ZalveVoApp
         {
             // This must run first. It writes or removes the schedule row and sets sGuid, and both
             // the clearing step and every new reminder row below are keyed by sGuid.
-            example();
+            WriteScheduleRow();
             if (NewRepeat)
             {
                 #region Update
@@ -525,10 +525,10 @@ namespace WelreLix.ZalveVoApp
             {
                 try
                 {
-                    // With the reminder turned off, example() has already deleted the schedule
-                    // row, and this removes its reminders. If no schedule row existed, sGuid is
-                    // null, sGuid.ToString() throws, and the empty catch turns that into "nothing
-                    // to delete".
+                    // With the reminder turned off, WriteScheduleRow() has already deleted the
+                    // schedule row, and this removes its reminders. If no schedule row existed,
+                    // sGuid is null, sGuid.ToString() throws, and the empty catch turns that into
+                    // "nothing to delete".
                     DataRow[] dr = (bdsC_AWOKE.DataSource as DataSet).Tables["c_awoke"].Select(string.Format("AWOE700='{0}'", sGuid.ToString()));
                     foreach (DataRow d in dr)
                     {
@@ -676,12 +676,12 @@ namespace WelreLix.ZalveVoApp
         /// <summary>
         /// 生成新的XML文档
         /// </summary>
-        private void example()
+        private void WriteScheduleRow()
         {
             if (edtSCHE017.Checked)
             {
                 // A new Id is generated on every save and stored both in the XML and in SCHE022.
-                Guid22 = Guid.NewGuid().ToString();
+                recurrenceId = Guid.NewGuid().ToString();
 
                 string str = "<RecurrenceInfo ";
                 // The values are formatted into attributes without XML escaping. They are all
@@ -698,7 +698,7 @@ namespace WelreLix.ZalveVoApp
                     // FHumanRemind_Load maps these back to the two radio buttons.
                     str += string.Format("Range = \"{0}\" ", rdRepeatNum.Checked ? 1 : 2);
                     str += string.Format("OccurrenceCount = \"{0}\" ", edtPERI016.Value);
-                    str += string.Format("Id = \"{0}\" ", Guid22);
+                    str += string.Format("Id = \"{0}\" ", recurrenceId);
                 }
                 else if (rdWeek.Checked)
                 {
@@ -709,7 +709,7 @@ namespace WelreLix.ZalveVoApp
                     str += string.Format("WeekDays = \"{0}\" ", GetWeekDayStr());
                     str += string.Format("Range = \"{0}\" ", rdRepeatNum.Checked ? 1 : 2);
                     str += string.Format("OccurrenceCount = \"{0}\" ", edtPERI016.Value);
-                    str += string.Format("Id = \"{0}\" ", Guid22);
+                    str += string.Format("Id = \"{0}\" ", recurrenceId);
                 }
                 else if (rdMonth.Checked)
                 {
@@ -721,7 +721,7 @@ namespace WelreLix.ZalveVoApp
                     str += string.Format("DayNumber = \"{0}\" ", edtPERI006.Value);
                     str += string.Format("Range = \"{0}\" ", rdRepeatNum.Checked ? 1 : 2);
                     str += string.Format("OccurrenceCount = \"{0}\" ", edtPERI016.Value);
-                    str += string.Format("Id = \"{0}\" ", Guid22);
+                    str += string.Format("Id = \"{0}\" ", recurrenceId);
                     if (rdMDay.Checked)
                     {
                         str += string.Format("Periodicity = \"{0}\" ", edtMonthNum.Value);
@@ -751,7 +751,7 @@ namespace WelreLix.ZalveVoApp
                     str += string.Format("Type = \"{0}\" ", 3);
                     str += string.Format("Range = \"{0}\" ", rdRepeatNum.Checked ? 1 : 2);
                     str += string.Format("OccurrenceCount = \"{0}\" ", edtPERI016.Value);
-                    str += string.Format("Id = \"{0}\" ", Guid22);
+                    str += string.Format("Id = \"{0}\" ", recurrenceId);
                     if (rdYearDay.Checked)
                     {
                         str += string.Format("WeekOfMonth = \"{0}\" ", 0);
@@ -789,7 +789,7 @@ namespace WelreLix.ZalveVoApp
                     dr[0]["SCHE001"] = textBox1.Text;
                     dr[0]["SCHE018"] = 2;
                     dr[0]["SCHE021"] = str;
-                    dr[0]["SCHE022"] = Guid22;
+                    dr[0]["SCHE022"] = recurrenceId;
                     dr[0]["SCHE023"] = -1;
                     sGuid = dr[0]["SCHE800"].ToString();
                 }
@@ -813,7 +813,7 @@ namespace WelreLix.ZalveVoApp
                     drNew["SCHE017"] = edtSCHE017.Checked;
                     drNew["SCHE018"] = 2;
                     drNew["SCHE020"] = MGuid;
-                    drNew["SCHE022"] = Guid22;
+                    drNew["SCHE022"] = recurrenceId;
                     drNew["SCHE023"] = -1;
                     drNew["SCHE021"] = str;//重复日志
                     (bdsScher.DataSource as DataSet).Tables[bdsScher.DataMember].Rows.Add(drNew);
@@ -910,7 +910,7 @@ namespace WelreLix.ZalveVoApp
                 {
                     rdMonth.Checked = true;
                     // Zero WeekOfMonth selects the fixed-day form and non-zero selects the
-                    // nth-weekday form, matching what example() writes for Type 2.
+                    // nth-weekday form, matching what WriteScheduleRow() writes for Type 2.
                     rdMDay.Checked = root.Attributes["WeekOfMonth"].Value.ObjectToInt() == 0;
                     rdMWeek.Checked = root.Attributes["WeekOfMonth"].Value.ObjectToInt() != 0;
 

@@ -151,7 +151,7 @@ namespace WelreLix.ZalveVoApp
         private BindingSource bdsFiles = new BindingSource();
         private BindingSource bdsHUMAS = new BindingSource();
         private BindingSource bdsC_AWOKE = new BindingSource();
-        private Guid recurrenceinId = Guid.NewGuid();
+        private Guid recurrenceId = Guid.NewGuid();
         private RecurrenceInfo rInfo = new RecurrenceInfo();
         private int iAppointmentTypeEvent = 0;
 
@@ -1850,7 +1850,7 @@ namespace WelreLix.ZalveVoApp
             else if (iAppointmentTypeEvent == 1)        //重复周期的数据
             {
                 //删除原有的c_awoke数据
-                DataRow[] d = ((DataSet)bdsMaster.DataSource).Tables["s_scher"].Select(string.Format("SCHE022 = '{0}' and SCHE023 >= 0", recurrenceinId)); // delete the related elements
+                DataRow[] d = ((DataSet)bdsMaster.DataSource).Tables["s_scher"].Select(string.Format("SCHE022 = '{0}' and SCHE023 >= 0", recurrenceId)); // delete the related elements
                 foreach (DataRow row in d)
                 {
                     DataRow[] CawokeData = ((DataSet)bdsC_AWOKE.DataSource).Tables["c_awoke"].Select(string.Format("AWOE700='{0}'", row["SCHE800"]));   //删掉重复表中对应的c_AWOE数据
@@ -1889,7 +1889,7 @@ namespace WelreLix.ZalveVoApp
                 {
                     ((DataRowView)bdsMaster.Current).Row["SCHE017"] = 1;
                     ((DataRowView)bdsMaster.Current).Row["SCHE011"] = 1;
-                    ((DataRowView)bdsMaster.Current).Row["SCHE022"] = recurrenceinId;
+                    ((DataRowView)bdsMaster.Current).Row["SCHE022"] = recurrenceId;
                     // Builds the RecurrenceInfo XML by hand and stores it in SCHE021. Type is 0
                     // for daily, 1 for weekly, 2 for monthly and 3 for yearly. Range is 1 for a
                     // repeat count and 2 for an end date. The text must keep the attribute names
@@ -1907,7 +1907,7 @@ namespace WelreLix.ZalveVoApp
                         s += string.Format("Type = \"{0}\" ", 0);
                         s += string.Format("Range = \"{0}\" ", rdRepeatNum.Checked ? 1 : 2);
                         s += string.Format("OccurrenceCount = \"{0}\" ", edtPERI016.Value);
-                        s += string.Format("Id = \"{0}\" ", this.recurrenceinId);
+                        s += string.Format("Id = \"{0}\" ", this.recurrenceId);
                     }
                     else if (rdWeek.Checked)
                     {
@@ -1918,7 +1918,7 @@ namespace WelreLix.ZalveVoApp
                         s += string.Format("WeekDays = \"{0}\" ", GetWeekDayStr());
                         s += string.Format("Range = \"{0}\" ", rdRepeatNum.Checked ? 1 : 2);
                         s += string.Format("OccurrenceCount = \"{0}\" ", edtPERI016.Value);
-                        s += string.Format("Id = \"{0}\" ", this.recurrenceinId);
+                        s += string.Format("Id = \"{0}\" ", this.recurrenceId);
                     }
                     else if (rdMonth.Checked)
                     {
@@ -1928,7 +1928,7 @@ namespace WelreLix.ZalveVoApp
                         s += string.Format("DayNumber = \"{0}\" ", edtPERI006.Value);
                         s += string.Format("Range = \"{0}\" ", rdRepeatNum.Checked ? 1 : 2);
                         s += string.Format("OccurrenceCount = \"{0}\" ", edtPERI016.Value);
-                        s += string.Format("Id = \"{0}\" ", this.recurrenceinId);
+                        s += string.Format("Id = \"{0}\" ", this.recurrenceId);
                         if (rdMDay.Checked)
                         {
                             s += string.Format("Periodicity = \"{0}\" ", edtMonthNum.Value);
@@ -1951,7 +1951,7 @@ namespace WelreLix.ZalveVoApp
                         s += string.Format("Type = \"{0}\" ", 3);
                         s += string.Format("Range = \"{0}\" ", rdRepeatNum.Checked ? 1 : 2);
                         s += string.Format("OccurrenceCount = \"{0}\" ", edtPERI016.Value);
-                        s += string.Format("Id = \"{0}\" ", this.recurrenceinId);
+                        s += string.Format("Id = \"{0}\" ", this.recurrenceId);
                         if (rdYearDay.Checked)
                         {
                             s += string.Format("WeekOfMonth = \"{0}\" ", 0);
@@ -1988,8 +1988,8 @@ namespace WelreLix.ZalveVoApp
                     ((DataRowView)bdsMaster.Current).Row["SCHE011"] = 1;
                     // Each save of a full-form schedule gets a new recurrence Id, so earlier
                     // occurrences no longer share the Id of the new pattern.
-                    this.recurrenceinId = Guid.NewGuid();
-                    ((DataRowView)bdsMaster.Current).Row["SCHE022"] = this.recurrenceinId;
+                    this.recurrenceId = Guid.NewGuid();
+                    ((DataRowView)bdsMaster.Current).Row["SCHE022"] = this.recurrenceId;
                     string s = "<RecurrenceInfo ";
                     s += string.Format("AllDay = \"{0}\" ", "False");
                     if (rdDay.Checked)
@@ -2000,7 +2000,7 @@ namespace WelreLix.ZalveVoApp
                         s += string.Format("Type = \"{0}\" ", 0);
                         s += string.Format("Range = \"{0}\" ", rdRepeatNum.Checked ? 1 : 2);
                         s += string.Format("OccurrenceCount = \"{0}\" ", edtPERI016.Value);
-                        s += string.Format("Id = \"{0}\" ", this.recurrenceinId);
+                        s += string.Format("Id = \"{0}\" ", this.recurrenceId);
                     }
                     else if (rdWeek.Checked)
                     {
@@ -2011,7 +2011,7 @@ namespace WelreLix.ZalveVoApp
                         s += string.Format("WeekDays = \"{0}\" ", GetWeekDayStr());
                         s += string.Format("Range = \"{0}\" ", rdRepeatNum.Checked ? 1 : 2);
                         s += string.Format("OccurrenceCount = \"{0}\" ", edtPERI016.Value);
-                        s += string.Format("Id = \"{0}\" ", this.recurrenceinId);
+                        s += string.Format("Id = \"{0}\" ", this.recurrenceId);
                     }
                     else if (rdMonth.Checked)
                     {
@@ -2021,7 +2021,7 @@ namespace WelreLix.ZalveVoApp
                         s += string.Format("DayNumber = \"{0}\" ", edtPERI006.Value);
                         s += string.Format("Range = \"{0}\" ", rdRepeatNum.Checked ? 1 : 2);
                         s += string.Format("OccurrenceCount = \"{0}\" ", edtPERI016.Value);
-                        s += string.Format("Id = \"{0}\" ", this.recurrenceinId);
+                        s += string.Format("Id = \"{0}\" ", this.recurrenceId);
                         if (rdMDay.Checked)
                         {
                             s += string.Format("Periodicity = \"{0}\" ", edtMonthNum.Value);
@@ -2042,7 +2042,7 @@ namespace WelreLix.ZalveVoApp
                         s += string.Format("Type = \"{0}\" ", 3);
                         s += string.Format("Range = \"{0}\" ", rdRepeatNum.Checked ? 1 : 2);
                         s += string.Format("OccurrenceCount = \"{0}\" ", edtPERI016.Value);
-                        s += string.Format("Id = \"{0}\" ", this.recurrenceinId);
+                        s += string.Format("Id = \"{0}\" ", this.recurrenceId);
                         if (rdYearDay.Checked)
                         {
                             s += string.Format("WeekOfMonth = \"{0}\" ", 0);
@@ -2270,7 +2270,7 @@ namespace WelreLix.ZalveVoApp
             {
                 // When editing a series, the form reuses the series Id and RecurrenceInfo, so the
                 // save rewrites the same series instead of making a new one.
-                this.recurrenceinId = apt.RecurrenceInfo.Id;     //取得当前Guid
+                this.recurrenceId = apt.RecurrenceInfo.Id;     //取得当前Guid
                 this.rInfo = apt.RecurrenceInfo;
             }
 
@@ -2379,7 +2379,7 @@ namespace WelreLix.ZalveVoApp
             GetAllHuman();              //获取表数据
             GetFileData();
             GetManData();
-            text();
+            ShowRecurrenceInfo();
         }
 
         private void GetAllHuman()                //获取人物表数据
@@ -3089,7 +3089,7 @@ namespace WelreLix.ZalveVoApp
         /// <summary>
         /// Loads a recurring appointment's RecurrenceInfo into the repetition controls.
         /// </summary>
-        private void text()
+        private void ShowRecurrenceInfo()
         {                                                     //根据获取的数据给类似下拉列表赋值
             if (apt.IsRecurring)      //相当于返回一个bool值，如果是重复事件的(查找一下)
             {
