@@ -187,7 +187,7 @@ namespace WelreLix.ZalveVoApp
             foreach (BindingSource bds in Sources)
                 Table(bds).AcceptChanges();
             DataTable tMaster = Table(bdsMaster);
-            if (MyMasterState == SysLib.MasterState.Insert)
+            if (MyMasterState == SysLib.MasterState.Append)
             {
                 masterGuid = Guid.NewGuid();
                 masterRow = tMaster.NewRow();

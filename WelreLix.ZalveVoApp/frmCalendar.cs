@@ -83,18 +83,18 @@ namespace WelreLix.ZalveVoApp
 
             //是否为新增或修改
             if (schedulerStorage1.Appointments.IsNewAppointment(apt)) 
-                frmSch.MyMasterState = SysLib.MasterState.NewAppointment;//新增
-            else frmSch.MyMasterState = SysLib.MasterState.ModifyAppointment;//修改
+                frmSch.MyMasterState = SysLib.MasterState.Append;//新增
+            else frmSch.MyMasterState = SysLib.MasterState.Edit;//修改
 
             // An occurrence whose SCHE023 is -1 has no stored exception row yet. Editing it
             // therefore creates a new row; otherwise the existing exception row is modified.
             if (iAppointmentTypeEvent == (int)AppointmentType.Occurrence && DataLib.ObjectToInt(apt.CustomFields["SCHE023"]) == -1) 
             {
-                frmSch.MyMasterState = SysLib.MasterState.NewAppointment;//新增
+                frmSch.MyMasterState = SysLib.MasterState.Append;//新增
             }
             else if (iAppointmentTypeEvent == (int)AppointmentType.Occurrence && DataLib.ObjectToInt(apt.CustomFields["SCHE023"]) != -1) 
             {
-                frmSch.MyMasterState = SysLib.MasterState.ModifyAppointment;//修改
+                frmSch.MyMasterState = SysLib.MasterState.Edit;//修改
             }
 
             frmSch.ShowDialog();

@@ -681,7 +681,7 @@ namespace WelreLix.ZalveVoApp
             // The dialog is constructed before the guard, so it is created even when no group is
             // selected and it never opens.
             FAddHuman faN = new FAddHuman(this.bdsMaster, this.bdsHumas, this.bdsFiles, this.bdsPicts, this.bdsLinks, this.bdsScher, this.bdsAwoke, Treeds);
-            faN.MyMasterState = SysLib.MasterState.Insert;//添加模式
+            faN.MyMasterState = SysLib.MasterState.Append;//添加模式
             // A new person needs a group node that is not a Detail node. The first root must read
             // 分组 and the tree must be visible; otherwise only the message is shown.
             if (tvGroup.SelectedNode == null || tvGroup.SelectedNode.Name == "Detail" || tvGroup.Nodes[0].Text != "分组" || !tvGroup.Visible)
@@ -768,7 +768,7 @@ namespace WelreLix.ZalveVoApp
         private void listView1_DoubleClick(object sender, EventArgs e)
         {
             FAddHuman faN = new FAddHuman(this.bdsMaster, this.bdsHumas, this.bdsFiles, this.bdsPicts, this.bdsLinks, this.bdsScher, this.bdsAwoke, Treeds);
-            faN.MyMasterState = SysLib.MasterState.Modify;//编辑模式
+            faN.MyMasterState = SysLib.MasterState.Edit;//编辑模式
             // Column 6 must hold the INFO800 text, because every fill branch in CycAddListview
             // puts it there. This handler needs a selected item; new Guid throws FormatException
             // if that column is not a valid GUID string.
@@ -790,7 +790,7 @@ namespace WelreLix.ZalveVoApp
             // since drs[0] is read unchecked.
             DataRow[] drs = MasterXmlDataSet.Tables["H_INFOS"].Select(String.Format(" INFO001 = '{0}'", tvGroup.SelectedNode.Text.Replace("'", "''")));
             FAddHuman faN = new FAddHuman(this.bdsMaster, this.bdsHumas, this.bdsFiles, this.bdsPicts, this.bdsLinks, this.bdsScher, this.bdsAwoke, Treeds);
-            faN.MyMasterState = SysLib.MasterState.Modify;//编辑模式
+            faN.MyMasterState = SysLib.MasterState.Edit;//编辑模式
             // INFO800 must parse as a GUID, or the constructor throws FormatException.
             Guid guid = new Guid(drs[0]["INFO800"].ToString());
             faN.masterGuid = guid;

@@ -910,7 +910,7 @@ namespace WelreLix.ZalveVoApp
         {
             if (lvHumas.SelectedItems.Count == 0) return;
             FAddHuman faN = new FAddHuman(this.bdsMaster, this.bdsHumas, this.bdsFiles, this.bdsPicts, this.bdsLinks, this.bdsScher, this.bdsAwoke, Treeds);
-            faN.MyMasterState = SysLib.MasterState.Modify;//编辑模式
+            faN.MyMasterState = SysLib.MasterState.Edit;//编辑模式
             faN.masterGuid = new Guid(lvHumas.SelectedItems[0].SubItems[1].Text);
             faN.ShowDialog();
             faN.Dispose();
