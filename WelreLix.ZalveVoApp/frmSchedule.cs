@@ -153,7 +153,7 @@ namespace WelreLix.ZalveVoApp
         private BindingSource bdsC_AWOKE = new BindingSource();
         private Guid recurrenceId = Guid.NewGuid();
         private RecurrenceInfo rInfo = new RecurrenceInfo();
-        private int iAppointmentTypeEvent = 0;
+        private int iAppointmentTypeEvent = (int)AppointmentType.Normal;
 
         protected override void Dispose(bool disposing)
         {
@@ -1619,7 +1619,7 @@ namespace WelreLix.ZalveVoApp
             this.iAppointmentTypeEvent = _iAppointmentTypeEvent;  //传入值
             // Type 2 is the simple form for a single occurrence. Repetition cannot be edited
             // there, so the second tab is removed.
-            if (iAppointmentTypeEvent == 2)           //判断是否是简单window，预定义事件
+            if (iAppointmentTypeEvent == (int)AppointmentType.Occurrence)           //判断是否是简单window，预定义事件
             {
                 this.tabControl1.TabPages.Remove(tabPage2);       //移除“重复周期”一个tabPage
             }
@@ -1686,7 +1686,7 @@ namespace WelreLix.ZalveVoApp
                     // When the controller has no stored start and end, or holds the series' own
                     // for a single occurrence (type 2), the times come from the appointment
                     // itself, formatted as "HH:mm" for the combos.
-                    if ((controller.SCHE002 == null && controller.SCHE004 == null) || iAppointmentTypeEvent == 2)
+                    if ((controller.SCHE002 == null && controller.SCHE004 == null) || iAppointmentTypeEvent == (int)AppointmentType.Occurrence)
                     {
                         edtSCHE002.Value = apt.Start;
                         edtSCHE004.Value = apt.End;
@@ -1834,7 +1834,7 @@ namespace WelreLix.ZalveVoApp
             #endregion
             // Type 2 is the simple form for one occurrence of a series. Type 1 edits the series
             // itself. Any other value is the full form.
-            if (iAppointmentTypeEvent == 2)           //简单window的数据
+            if (iAppointmentTypeEvent == (int)AppointmentType.Occurrence)           //简单window的数据
             {
                 ((DataRowView)bdsMaster.Current).Row["SCHE002"] = edtSCHE002.Value.ToShortDateString() + " " + edtSCHE003.Text;
                 ((DataRowView)bdsMaster.Current).Row["SCHE004"] = edtSCHE004.Value.ToShortDateString() + " " + edtSCHE005.Text;
@@ -1847,7 +1847,7 @@ namespace WelreLix.ZalveVoApp
                 ((DataRowView)bdsMaster.Current).Row["SCHE019"] = edtSCHE019.SelectedIndex;
                 ((DataRowView)bdsMaster.Current).Row["SCHE017"] = edtSCHE017.Checked;
             }
-            else if (iAppointmentTypeEvent == 1)        //重复周期的数据
+            else if (iAppointmentTypeEvent == (int)AppointmentType.Pattern)        //重复周期的数据
             {
                 //删除原有的c_awoke数据
                 DataRow[] d = ((DataSet)bdsMaster.DataSource).Tables["s_scher"].Select(string.Format("SCHE022 = '{0}' and SCHE023 >= 0", recurrenceId)); // delete the related elements
@@ -1882,13 +1882,13 @@ namespace WelreLix.ZalveVoApp
                 if (!edtSCHE017.Checked)            //没有选择重复 
                 {
                     ((DataRowView)bdsMaster.Current).Row["SCHE017"] = 0;
-                    ((DataRowView)bdsMaster.Current).Row["SCHE011"] = 0;
+                    ((DataRowView)bdsMaster.Current).Row["SCHE011"] = (int)AppointmentType.Normal;
                     ((DataRowView)bdsMaster.Current).Row["SCHE021"] = "";
                 }
                 else     //选择重复
                 {
                     ((DataRowView)bdsMaster.Current).Row["SCHE017"] = 1;
-                    ((DataRowView)bdsMaster.Current).Row["SCHE011"] = 1;
+                    ((DataRowView)bdsMaster.Current).Row["SCHE011"] = (int)AppointmentType.Pattern;
                     ((DataRowView)bdsMaster.Current).Row["SCHE022"] = recurrenceId;
                     // Builds the RecurrenceInfo XML by hand and stores it in SCHE021. Type is 0
                     // for daily, 1 for weekly, 2 for monthly and 3 for yearly. Range is 1 for a
@@ -1980,12 +1980,12 @@ namespace WelreLix.ZalveVoApp
                 ((DataRowView)bdsMaster.Current).Row["SCHE010"] = edtSCHE010.SelectedIndex;
                 ((DataRowView)bdsMaster.Current).Row["SCHE019"] = edtSCHE019.SelectedIndex;
                 ((DataRowView)bdsMaster.Current).Row["SCHE017"] = edtSCHE017.Checked;
-                ((DataRowView)bdsMaster.Current).Row["SCHE011"] = 0;
+                ((DataRowView)bdsMaster.Current).Row["SCHE011"] = (int)AppointmentType.Normal;
                 ((DataRowView)bdsMaster.Current).Row["SCHE022"] = "";
                 ((DataRowView)bdsMaster.Current).Row["SCHE023"] = -1;
                 if (edtSCHE017.Checked)
                 {
-                    ((DataRowView)bdsMaster.Current).Row["SCHE011"] = 1;
+                    ((DataRowView)bdsMaster.Current).Row["SCHE011"] = (int)AppointmentType.Pattern;
                     // Each save of a full-form schedule gets a new recurrence Id, so earlier
                     // occurrences no longer share the Id of the new pattern.
                     this.recurrenceId = Guid.NewGuid();
@@ -2094,14 +2094,14 @@ namespace WelreLix.ZalveVoApp
 
         private void UpdateC_AWOKE()
         {
-            if (iAppointmentTypeEvent == 2)           //预定义事件得操作
+            if (iAppointmentTypeEvent == (int)AppointmentType.Occurrence)           //预定义事件得操作
             {
                 foreach (DataRow row in ((DataSet)bdsC_AWOKE.DataSource).Tables["c_awoke"].Rows)  //查找对应的主键
                 {
                     // For a single occurrence being added, the code takes over the series reminder
                     // row whose date matches this occurrence's start date. It points that row at
                     // this record's sGuid and stops after the first match.
-                    if (iAppointmentTypeEvent == 2 && MyMasterState == Lib.SystemLib.SysLib.MasterState.Append)    //新增
+                    if (iAppointmentTypeEvent == (int)AppointmentType.Occurrence && MyMasterState == Lib.SystemLib.SysLib.MasterState.Append)    //新增
                     {
                         bool rowCompare;  //编辑比较值
                         // The row belongs to the series when AWOE700 equals the SCHE800 of the
@@ -2131,7 +2131,7 @@ namespace WelreLix.ZalveVoApp
                             break;
                         }
                     }
-                    else if (iAppointmentTypeEvent == 2 && MyMasterState == Lib.SystemLib.SysLib.MasterState.Edit)
+                    else if (iAppointmentTypeEvent == (int)AppointmentType.Occurrence && MyMasterState == Lib.SystemLib.SysLib.MasterState.Edit)
                     {
                         if (row["AWOE700"].ToString() == sGuid)
                         {
@@ -2157,7 +2157,7 @@ namespace WelreLix.ZalveVoApp
                 {
                     row.Delete();
                 }
-                if (iAppointmentTypeEvent != 2)
+                if (iAppointmentTypeEvent != (int)AppointmentType.Occurrence)
                 {
                     DataRow newRow = ((DataSet)bdsC_AWOKE.DataSource).Tables["c_awoke"].NewRow();
                     newRow["AWOE800"] = Guid.NewGuid();
@@ -2266,7 +2266,7 @@ namespace WelreLix.ZalveVoApp
             }
             ((DataSet)this.bdsMaster.DataSource).Tables["s_scher"].TableNewRow += new DataTableNewRowEventHandler(s_scherTable_New_Row);
 
-            if (iAppointmentTypeEvent == 1)
+            if (iAppointmentTypeEvent == (int)AppointmentType.Pattern)
             {
                 // When editing a series, the form reuses the series Id and RecurrenceInfo, so the
                 // save rewrites the same series instead of making a new one.
@@ -2278,7 +2278,7 @@ namespace WelreLix.ZalveVoApp
             {
                 btnAppend.PerformClick();
                 SetStatus(this.MyMasterState);
-                if (iAppointmentTypeEvent == 2) //预定义改值
+                if (iAppointmentTypeEvent == (int)AppointmentType.Occurrence) //预定义改值
                 {
                     edtSCHE001.Text = apt.Subject;
                     edtSCHE009.Text = apt.Location;  //地点改值
@@ -2297,7 +2297,7 @@ namespace WelreLix.ZalveVoApp
                     edtSCHE014.Text = apt.CustomFields["SCHE014"].ToString();
                     edtSCHE024.Text = DataLib.ObjectToString(apt.CustomFields["SCHE024"]);
 
-                    ((DataRowView)bdsMaster.Current).Row["SCHE011"] = 3;
+                    ((DataRowView)bdsMaster.Current).Row["SCHE011"] = (int)AppointmentType.ChangedOccurrence;
                     string s = "<RecurrenceInfo ";
                     s += string.Format("Id = \"{0}\" ", apt.RecurrenceInfo.Id);
                     s += string.Format("Index = \"{0}\" ", apt.RecurrenceIndex);
@@ -2490,7 +2490,7 @@ namespace WelreLix.ZalveVoApp
         /// </summary>
         private void Recurrence()   //次表数据保存
         {
-            if (iAppointmentTypeEvent == 2) return;           //如果是预定事件窗体则不执行 
+            if (iAppointmentTypeEvent == (int)AppointmentType.Occurrence) return;           //如果是预定事件窗体则不执行 
             if (NewRepeat == false) //更改之后 不选择重复 
             {
                 return;     //结束这个方法
