@@ -115,7 +115,6 @@ namespace WelreLix.ZalveVoApp
                     }
 
                     DateTime beginTime = edtPERI014.Value;//开始日期
-                    TimeSpan t = edtPERI017.Value - edtPERI014.Value;//重复期限
                     // Each pass emits one date and then steps by the day interval. For example,
                     // start on the 1st, end on the 11th and an interval of 3 give the 1st, 4th,
                     // 7th and 10th; the next date, the 13th, is past the end, so the loop breaks.
@@ -142,15 +141,6 @@ namespace WelreLix.ZalveVoApp
                 else if (rdWeek.Checked)
                 {
                     #region 周
-                    int maxRecurrence = 0;
-                    if (rdRepeatNum.Checked)
-                        maxRecurrence = edtPERI016.Value.ObjectToInt();//设置次数
-                    else
-                    {
-                        TimeSpan ts = edtPERI017.Value - edtPERI014.Value;
-                        maxRecurrence = ts.Days;//重复次数
-                    }
-
                     DateTime beginTime = edtPERI014.Value;
                     DateTime SunTime = edtPERI014.Value.Date;
                     // This maps the start weekday to 1 for Monday through 7 for Sunday. That

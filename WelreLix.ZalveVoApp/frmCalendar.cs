@@ -247,7 +247,7 @@ namespace WelreLix.ZalveVoApp
         }
         private void GetTask()
         {
-            DataSet dsT_TASKS = new DataSet();
+            DataSet dsT_TASKS;
             string strSchemaFileName = GlobalVar.AppInfo.XmlSchemaPath + "\\t_tasks.xml";
             string strXmlUserDataFile = GlobalVar.AppInfo.XmlUserDataPath + "t_tasks.xml";
             dsT_TASKS = ServiceProvider.GetSysDataService().GetXmlEncryptData(strSchemaFileName, strXmlUserDataFile);

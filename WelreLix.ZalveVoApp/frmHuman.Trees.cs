@@ -119,7 +119,7 @@ namespace WelreLix.ZalveVoApp
 
 
 
-                CycAddNode(trNode, Treeds.Tables[0].Select(string.Format("TREE001 like '{0}%' and LEN(TREE001) = {1}", icode, icode.ToString().Length + 2), "TREE001"));
+                CycAddNode(trNode, Treeds.Tables[0].Select(string.Format("TREE001 like '{0}%' and LEN(TREE001) = {1}", icode, icode.Length + 2), "TREE001"));
             }
         }
 
@@ -346,7 +346,7 @@ namespace WelreLix.ZalveVoApp
                     }
 
                  
-                    CycAddNode(trNode, Treeds.Tables[0].Select(string.Format("TREE001 like '{0}%' and LEN(TREE001) = {1}", icode, icode.ToString().Length + 2), "TREE001"));
+                    CycAddNode(trNode, Treeds.Tables[0].Select(string.Format("TREE001 like '{0}%' and LEN(TREE001) = {1}", icode, icode.Length + 2), "TREE001"));
                 }
             }
 

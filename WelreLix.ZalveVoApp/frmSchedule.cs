@@ -1719,9 +1719,9 @@ namespace WelreLix.ZalveVoApp
                         {
                             string[] sTime = System.DateTime.Now.ToShortTimeString().Split(new char[] { ':' });
                             if (DataLib.ObjectToInt(sTime[1]) > 30)
-                                edtSCHE007.Text = sTime[0].ToString() + ":30";
+                                edtSCHE007.Text = sTime[0] + ":30";
                             else
-                                edtSCHE007.Text = sTime[0].ToString() + ":00";
+                                edtSCHE007.Text = sTime[0] + ":00";
                         }
                     }
                 }
@@ -2220,14 +2220,14 @@ namespace WelreLix.ZalveVoApp
             ((DataSet)bdsC_AWOKE.DataSource).Tables[bdsC_AWOKE.DataMember].AcceptChanges();
 
             //保存主表行数据，以供返回父调用
-            ((DevExpress.XtraScheduler.UI.AppointmentFormControllerBase)controller).Subject = ((DataRowView)bdsMaster.Current).Row["SCHE001"].ToString();
-            ((DevExpress.XtraScheduler.UI.AppointmentFormControllerBase)controller).AllDay = DataLib.ObjectToBoolean(((DataRowView)bdsMaster.Current).Row["SCHE008"]);
-            ((DevExpress.XtraScheduler.UI.AppointmentFormControllerBase)controller).Start = DataLib.ObjectToDateTime(((DataRowView)bdsMaster.Current).Row["SCHE002"]);
+            controller.Subject = ((DataRowView)bdsMaster.Current).Row["SCHE001"].ToString();
+            controller.AllDay = DataLib.ObjectToBoolean(((DataRowView)bdsMaster.Current).Row["SCHE008"]);
+            controller.Start = DataLib.ObjectToDateTime(((DataRowView)bdsMaster.Current).Row["SCHE002"]);
             // The end time is passed back inside a try, so a failure to set End does not stop the
             // other fields from being copied.
             try
             {
-                ((DevExpress.XtraScheduler.UI.AppointmentFormControllerBase)controller).End = DataLib.ObjectToDateTime(((DataRowView)bdsMaster.Current).Row["SCHE004"]);
+                controller.End = DataLib.ObjectToDateTime(((DataRowView)bdsMaster.Current).Row["SCHE004"]);
             }
             catch
             { }
@@ -2503,7 +2503,6 @@ namespace WelreLix.ZalveVoApp
                 {
                     int repectTime = 0;
                     DateTime dtNext;
-                    TimeSpan ts;
                     if (rdRepeatNum.Checked)   //非截止日期得情况
                         repectTime = DataLib.ObjectToInt(edtPERI016.Value);
                     else
@@ -2517,7 +2516,6 @@ namespace WelreLix.ZalveVoApp
                     // start on the 1st repeating every 2 days gives the 3rd, then the 5th, and so
                     // on.
                     dtNext = edtPERI014.Value.AddDays(DataLib.ObjectToDouble(edtPERI003.Value));      //重复开始的值 开始日期+重复的天数
-                    ts = edtSCHE004.Value - edtSCHE002.Value;     //结束时间-开始时间
                     // Runs repectTime − 1 times: the occurrence on the start date is already
                     // covered by the reminder row from UpdateC_AWOKE.
                     for (int i = 0; i < repectTime - 1; i++)      //小于（重复次数-1）就进固定的循环
@@ -2551,8 +2549,6 @@ namespace WelreLix.ZalveVoApp
                         repectTime = (edtPERI017.Value - edtPERI014.Value).Days;
                     }
                     dtNext = edtPERI014.Value;
-                    TimeSpan ts;
-                    ts = edtSCHE004.Value - edtSCHE002.Value;
                     // The keys must match the DayOfWeek names checked in HasDateOfWeek. The
                     // numbers stored as values are never read.
                     Hashtable ht = new Hashtable();//选择每周几进行重复，全部循环，满足每周几进行添加，且在结束时间结束
@@ -2638,8 +2634,6 @@ namespace WelreLix.ZalveVoApp
                                 dtNext = DateTimeLib.DayOfMonth(DataLib.ObjectToDateTime(edtPERI014.Value.Year.ToString() + "-" + edtPERI014.Value.AddMonths(1).Month.ToString() + "-1"), DataLib.ObjectToInt(edtPERI006.Text));
                             }
                         }
-                        TimeSpan ts;
-                        ts = edtSCHE004.Value - edtSCHE002.Value;
                         for (int i = 0; i < repectTime; i++)
                         {
                             if (rdRepeatDate.Checked)
@@ -2674,8 +2668,6 @@ namespace WelreLix.ZalveVoApp
                         // comboBox2 gives the weekday (1 = Sunday), both shifted from 0-based to
                         // 1-based.
                         dtNext = DateTimeLib.GetDateByWeekTh(tempDate, comboBox1.SelectedIndex + 1,comboBox2.SelectedIndex + 1); //计算该月的第几个星期几的日期
-                        TimeSpan ts;
-                        ts = edtSCHE004.Value - edtSCHE002.Value;
                         for (int i = 0; i < repectTime; i++)
                         {
                             if (rdRepeatDate.Checked)
@@ -2709,8 +2701,6 @@ namespace WelreLix.ZalveVoApp
                         // When neither month option is ticked, each reminder falls on the last day
                         // of the month, starting with the start month.
                         DateTime dtNext = DateTimeLib.MonthLastDate(edtPERI014.Value);   //开始时间的一月的最后一天
-                        TimeSpan ts;
-                        ts = edtSCHE004.Value - edtSCHE002.Value;
                         for (int i = 0; i < repectTime; i++)
                         {
                             if (rdRepeatDate.Checked)
@@ -2739,8 +2729,6 @@ namespace WelreLix.ZalveVoApp
                         // Built from the start year, the month in comboBox5 and the day in
                         // numericUpDown7, capped at the month's length: April 31 gives April 30.
                         DateTime dtNext = DateTimeLib.DayOfMonth(DataLib.ObjectToDateTime((edtPERI014.Value.Year.ToString() + "-" + (comboBox5.SelectedIndex + 1) + "-1")), DataLib.ObjectToInt(numericUpDown7.Value));
-                        TimeSpan ts;
-                        ts = edtSCHE004.Value - edtSCHE002.Value;
                         for (int i = 0; i < repectTime; i++)
                         {
                             if (rdRepeatDate.Checked)
@@ -2774,8 +2762,6 @@ namespace WelreLix.ZalveVoApp
                         // then the same week-number and weekday lookup as the monthly case.
                         tempDate = DataLib.ObjectToDateTime(edtPERI014.Value.Year.ToString() + "-" + (comboBox6.SelectedIndex + 1) + "-1");
                         dtNext = DateTimeLib.GetDateByWeekTh(tempDate, comboBox4.SelectedIndex + 1, comboBox3.SelectedIndex + 1);
-                        TimeSpan ts;
-                        ts = edtSCHE004.Value - edtSCHE002.Value;
                         for (int i = 0; i < repectTime; i++)
                         {
                             if (rdRepeatDate.Checked)
@@ -2804,8 +2790,6 @@ namespace WelreLix.ZalveVoApp
                             repectTime = (edtPERI017.Value - edtPERI014.Value).Days;
                         }
                         DateTime dtNext = DateTimeLib.MonthLastDate(edtPERI014.Value);
-                        TimeSpan ts;
-                        ts = edtSCHE004.Value - edtSCHE002.Value;
                         for (int i = 0; i < repectTime; i++)
                         {
                             if (rdRepeatDate.Checked)
@@ -3006,13 +2990,13 @@ namespace WelreLix.ZalveVoApp
                 string[] sTime = System.DateTime.Now.ToShortTimeString().Split(new char[] { ':' });
                 if (DataLib.ObjectToInt(sTime[1]) > 30)
                 {
-                    edtSCHE003.Text = sTime[0].ToString() + ":30";
+                    edtSCHE003.Text = sTime[0] + ":30";
                     edtSCHE005.Text = ((DataLib.ObjectToInt(sTime[0]) + 1) % 24).ToString() + ":00";
                 }
                 else
                 {
-                    edtSCHE003.Text = sTime[0].ToString() + ":00";
-                    edtSCHE005.Text = sTime[0].ToString() + ":30";
+                    edtSCHE003.Text = sTime[0] + ":00";
+                    edtSCHE005.Text = sTime[0] + ":30";
                 }
             }
         }
