@@ -276,7 +276,7 @@ namespace WelreLix.ZalveVoApp
                         // with day 31 gives Jan 31, and a start of Jan 31 with day 31 gives Feb 28.
                         if (edtPERI014.Value.Day < edtPERI006.Text.ObjectToInt())
                         {
-                            beginTime = (edtPERI014.Value.Year + "-" + edtPERI014.Value.Month + "-" + (edtPERI006.Text.ObjectToInt() > edtPERI014.Value.DaysOfMonth() ? edtPERI014.Value.DaysOfMonth().ToString() : edtPERI006.Text)).ObjectToDateTime();
+                            beginTime = edtPERI014.Value.DayOfMonth(edtPERI006.Text.ObjectToInt());
                         }
                         else
                         {

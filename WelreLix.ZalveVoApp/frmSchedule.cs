@@ -2619,7 +2619,7 @@ namespace WelreLix.ZalveVoApp
                         // 31 in April becomes 30, and 31 from January 31 becomes February 28.
                         if (edtPERI014.Value.Day < DataLib.ObjectToInt(edtPERI006.Text))     //开始时间小于选择时间  月份不变
                         {
-                            dtNext = DataLib.ObjectToDateTime(edtPERI014.Value.Year.ToString() + "-" + edtPERI014.Value.Month.ToString() + "-" + (DataLib.ObjectToInt(edtPERI006.Text) > DateTimeLib.DaysOfMonth(edtPERI014.Value) ? DateTimeLib.DaysOfMonth(edtPERI014.Value) : DataLib.ObjectToInt(edtPERI006.Text)));
+                            dtNext = DateTimeLib.DayOfMonth(edtPERI014.Value, DataLib.ObjectToInt(edtPERI006.Text));
                         }
                         else
                         {
